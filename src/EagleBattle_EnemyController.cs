@@ -243,7 +243,7 @@ public class EagleBattle_EnemyController : MonoBehaviour
 				nowEnemyPrefab = Instantiate(enemy_Boss [i], enemy_Boss [i].transform.position, enemy_Boss [i].transform.rotation) as GameObject;
 				nowEnemyName = enemy_Boss [i].name;
 				myAnimator = nowEnemyPrefab.GetComponent<Animator> ();
-				i = enemy_Normal.Length;
+				i = enemy_Boss.Length;
 			}
 		}
 	}

@@ -17,7 +17,11 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 	public FadeEffectShowText_Effect fadeEffectShowText_BuyItem;
 	
 	[Header("Effect")]
-	public EagleBattle_Player_Effect player_effect;
+	public TeamCharacter_Effect player_effect;
+
+	// Auto finger taps the enemy once per this many seconds; timeAuto counts seconds.
+	const float AUTO_TAP_INTERVAL = 0.2f;
+	private float autoTapTime;
 
     void Awake() {
         //On mobile, you can set and option so that the screen never sleeps.
@@ -40,6 +44,7 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		if (Input.GetKeyDown (KeyCode.M)) {
 			PlayerPrefs.DeleteAll();
 		}
+		AutoTap ();
 	}
 
 	/// <summary>
@@ -303,7 +308,7 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		StaticStatus_Game.nowGold = 0d;
 		
 		StaticStatus_Game.nowGoldValue = 10d;
-		StaticStatus_Game.nowGoldNumber = 1d;
+		StaticStatus_Game.nowGoldNumber = 1;
 
 		StaticStatus_Game.valueShowGold = 9d;
 		StaticStatus_Game.numShowGold = 9;
@@ -922,6 +927,25 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		StaticStatus_Player.isAutoAttack = true;
 		// Time adds to any auto time still remaining instead of replacing it.
 		StaticStatus_Player.timeAuto += time;
+	}
+
+	/// <summary>
+	/// Waits, as the team does, while attacks are stopped (also the whole time in EagleCollect).
+	/// </summary>
+	void AutoTap() {
+		if (!StaticStatus_Player.isAutoAttack || StaticStatus_Game.isStopAttack) {
+			return;
+		}
+		autoTapTime += Time.deltaTime;
+		if (autoTapTime >= AUTO_TAP_INTERVAL) {
+			autoTapTime -= AUTO_TAP_INTERVAL;
+			enemyController.GetHitFromPlayer ();
+		}
+		StaticStatus_Player.timeAuto -= Time.deltaTime;
+		if (StaticStatus_Player.timeAuto <= 0) {
+			StaticStatus_Player.timeAuto = 0;
+			StaticStatus_Player.isAutoAttack = false;
+		}
 	}
 
 	void CheckKillBossChangeBG() {

@@ -27,7 +27,7 @@ public class EagleBattle_SkillButtonController_Label : MonoBehaviour {
 
 	[Header("Controller")]
 	public EagleBattle_GameCalculator gameCalculator;
-	public SkillButtonController_Effect skillButtonEffect;
+	public TeamCharacter_Effect skillButtonEffect;
 
 
 	[Header("Button Name")]

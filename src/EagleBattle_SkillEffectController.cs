@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class EagleBattle_SkillEffectController : MonoBehaviour {
 	
+	public EagleBattle_EnemyController enemyController;
 	public GameObject Skill1_meteor ;
 	public GameObject Skill2_storm ;
 	public GameObject Skill4_treasure ;
@@ -15,6 +16,7 @@ public class EagleBattle_SkillEffectController : MonoBehaviour {
 		// The meteor always spawns at this fixed world point, not at the prefab's own position.
 		Vector3 spawnPos = new Vector3 (0.2f, 13f, -4.32f);
 		Instantiate (Skill1_meteor, spawnPos, Skill1_meteor.transform.rotation);
+		enemyController.GetHitSkill_1 ();
 
 	}
 
@@ -22,6 +24,7 @@ public class EagleBattle_SkillEffectController : MonoBehaviour {
 	public void UseSkill_2 () {
 		
 		Instantiate (Skill2_storm, Skill2_storm.transform.position, Skill2_storm.transform.rotation);
+		enemyController.GetHitSkill_2 ();
 
 	}
 		

@@ -32,7 +32,7 @@ public class EagleBattle_TeamButtonController_Label : MonoBehaviour
 
     [Header("GameCalculator")]
     public EagleBattle_GameCalculator gameCalculator;
-    public TeamButtonController_Effect teamButtonEffect;
+    public TeamCharacter_Effect teamButtonEffect;
 
     [Header("Button Name")]
     public string buttonName;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TipsAndStory;
 public class EagleEquationFormula : MonoBehaviour
 {
 	public class EF_Player
@@ -725,10 +724,10 @@ public class EagleEquationFormula : MonoBehaviour
 	{
 		public static int WhatQuestType(int level)//0 = Elimination,1 = Element,2 = Collection
 		{
-			// Index is the quest level; level 3 maps to 1001 rather than one of the listed types
-			// 0, 1 or 2. Levels past the end reuse the last entry, so every level from 5 up is
+			// Index is the quest level; each entry is one of the listed types 0, 1 or 2.
+			// Levels past the end reuse the last entry, so every level from 5 up is
 			// type 2. A negative level is not clamped and would throw.
-			int[] typeChecker = new int[]{0,0,1,1001,1,2};
+			int[] typeChecker = new int[]{0,0,1,1,1,2};
 			int _return = 0;
 			if(level >= typeChecker.Length)
 				level = typeChecker.Length-1;

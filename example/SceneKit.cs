@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Blank placeholders for the art and plain UI objects the scene builders need.
+/// </summary>
+public static class SceneKit {
+	public static GameObject Make(string name, Transform parent = null, bool active = true){
+		GameObject go = new GameObject(name);
+		if(parent != null){
+			go.transform.SetParent(parent, false);
+		}
+		go.SetActive(active);
+		return go;
+	}
+
+	public static T Add<T>(string name, Transform parent = null) where T : Component {
+		return Make(name, parent).AddComponent<T>();
+	}
+
+	public static Text Label(string name, Transform parent = null){
+		return Add<Text>(name, parent);
+	}
+
+	public static AudioClip Clip(){
+		return new AudioClip();
+	}
+
+	public static Sprite Art(){
+		return new Sprite();
+	}
+}

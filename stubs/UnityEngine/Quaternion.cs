@@ -1,0 +1,118 @@
+// Part of a plain stand-in for the Unity engine, which does not run here.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	public struct Quaternion : IEquatable<Quaternion>
+	{
+		public float x;
+		public float y;
+		public float z;
+		public float w;
+
+		public Quaternion(float x, float y, float z, float w)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+			this.w = w;
+		}
+
+		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
+
+		// Rotation of angle degrees about axis.
+		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		{
+			float m = axis.magnitude;
+			if (m < 1e-6f)
+				return identity;
+			double half = angle * Mathf.Deg2Rad * 0.5;
+			float s = (float) Math.Sin(half) / m;
+			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float) Math.Cos(half));
+		}
+
+		// Unity's order: about z, then x, then y.
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
+		}
+
+		public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
+
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float m00 = 1f - 2f * (y * y + z * z);
+				float m02 = 2f * (x * z + w * y);
+				float m10 = 2f * (x * y + w * z);
+				float m11 = 1f - 2f * (x * x + z * z);
+				float m12 = 2f * (y * z - w * x);
+				float m20 = 2f * (x * z - w * y);
+				float m22 = 1f - 2f * (x * x + y * y);
+				double ex, ey, ez;
+				float sx = Mathf.Clamp(-m12, -1f, 1f);
+				ex = Math.Asin(sx);
+				if (Math.Abs(sx) < 0.99999f)
+				{
+					ey = Math.Atan2(m02, m22);
+					ez = Math.Atan2(m10, m11);
+				}
+				else
+				{
+					ey = Math.Atan2(-m20, m00);
+					ez = 0.0;
+				}
+				return new Vector3(Wrap360(ex), Wrap360(ey), Wrap360(ez));
+			}
+			set
+			{
+				this = Euler(value.x, value.y, value.z);
+			}
+		}
+
+		static float Wrap360(double radians)
+		{
+			float d = (float) (radians * Mathf.Rad2Deg) % 360f;
+			if (d < 0f)
+				d += 360f;
+			return d;
+		}
+
+		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+
+		public static Quaternion operator *(Quaternion l, Quaternion r)
+		{
+			return new Quaternion(
+				l.w * r.x + l.x * r.w + l.y * r.z - l.z * r.y,
+				l.w * r.y + l.y * r.w + l.z * r.x - l.x * r.z,
+				l.w * r.z + l.z * r.w + l.x * r.y - l.y * r.x,
+				l.w * r.w - l.x * r.x - l.y * r.y - l.z * r.z);
+		}
+
+		public static Vector3 operator *(Quaternion q, Vector3 p)
+		{
+			float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
+			float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
+			float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+			float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+			return new Vector3(
+				(1f - (yy + zz)) * p.x + (xy - wz) * p.y + (xz + wy) * p.z,
+				(xy + wz) * p.x + (1f - (xx + zz)) * p.y + (yz - wx) * p.z,
+				(xz - wy) * p.x + (yz + wx) * p.y + (1f - (xx + yy)) * p.z);
+		}
+
+		public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
+		public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
+
+		public bool Equals(Quaternion other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
+		public override bool Equals(object other) { return other is Quaternion && Equals((Quaternion) other); }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "({0:F5}, {1:F5}, {2:F5}, {3:F5})", x, y, z, w);
+		}
+	}
+}

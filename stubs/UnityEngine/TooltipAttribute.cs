@@ -1,0 +1,16 @@
+// Part of a plain stand-in for the Unity engine, which does not run here.
+using System;
+
+namespace UnityEngine
+{
+	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
+	public class TooltipAttribute : PropertyAttribute
+	{
+		public readonly string tooltip;
+
+		public TooltipAttribute(string tooltip)
+		{
+			this.tooltip = tooltip;
+		}
+	}
+}
