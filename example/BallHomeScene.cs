@@ -8,15 +8,14 @@ using UnityEngine.UI;
 /// </summary>
 public static class BallHomeScene {
 	public static void Build(){
-		GameObject scene = SceneKit.Make("Home", null, false);
-		Camera camera = SceneKit.Add<Camera>("Main Camera", scene.transform);
+		Camera camera = SceneKit.Add<Camera>("Main Camera");
 		camera.gameObject.tag = "MainCamera";
 
-		Transform ui = SceneKit.Make("Canvas", scene.transform).transform;
+		Transform ui = SceneKit.Make("Canvas").transform;
 		SceneKit.Label("Title", ui).text = "METAL BALL";
 		SceneKit.Label("Best", ui).text = "BEST SCORE : " + PlayerPrefs.GetInt("BestScore");
 
-		GamePlay_ButtonController buttons = SceneKit.Add<GamePlay_ButtonController>("ButtonController", scene.transform);
+		GamePlay_ButtonController buttons = SceneKit.Add<GamePlay_ButtonController>("ButtonController");
 		buttons.ClickSound = buttons.gameObject.AddComponent<AudioSource>();
 		buttons.HomeSceneName = Scenes.BallHome;
 		buttons.gameObject.AddComponent<Fading>().fadeOverlay = SceneKit.Add<Image>("FadeOverlay", ui);
@@ -25,7 +24,5 @@ public static class BallHomeScene {
 		SceneButtons.Add("leaderboard", null, buttons.GameOver_LeaderBoard);
 		SceneButtons.Add("rate", null, buttons.GameOver_Rate);
 		SceneButtons.Add("more games", null, buttons.GameOver_MoreGame);
-
-		scene.SetActive(true);
 	}
 }

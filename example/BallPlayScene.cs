@@ -18,9 +18,8 @@ public static class BallPlayScene {
 	public const string BallName = "MetalBall";
 
 	public static void Build(){
-		// The whole scene is made inactive and shown at the end, as a scene file is loaded at once.
-		GameObject scene = SceneKit.Make("GamePlay", null, false);
-		Transform root = scene.transform;
+		// Top-level objects, as in a scene file (the host wakes them once the builder returns).
+		Transform root = null;
 
 		// Camera: climbs steadily, carrying the score mark and the dead zones.
 		Camera camera = SceneKit.Add<Camera>("Main Camera", root);
@@ -31,7 +30,7 @@ public static class BallPlayScene {
 		cameraMove.direction = new Vector3(0f, 1f, 0f);
 		GameObject scorePosition = SceneKit.Make("Score_Position", camera.transform);
 		scorePosition.transform.localPosition = new Vector3(0f, 5f, 10f);
-		DeadZone("Dead", camera.transform, new Vector3(0f, -15f, 10f), new Vector3(60f, 2f, 20f));
+		DeadZone("Dead", camera.transform, new Vector3(0f, -35f, 10f), new Vector3(60f, 40f, 20f));
 		DeadZone("DeadLeft", camera.transform, new Vector3(-20f, 0f, 10f), new Vector3(1f, 40f, 20f));
 		DeadZone("DeadRight", camera.transform, new Vector3(20f, 0f, 10f), new Vector3(1f, 40f, 20f));
 
@@ -114,8 +113,6 @@ public static class BallPlayScene {
 		SceneButtons.Add("rate", gameOver, buttons.GameOver_Rate);
 		SceneButtons.Add("more games", gameOver, buttons.GameOver_MoreGame);
 		SceneButtons.Add("cancel quit", quit, game.CancelQuitGame);
-
-		scene.SetActive(true);
 	}
 
 	static Material Colored(float r, float g, float b){

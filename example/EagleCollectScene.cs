@@ -20,15 +20,23 @@ public static class EagleCollectScene {
 		camera.gameObject.tag = "MainCamera";
 		camera.transform.position = new Vector3(0f, 0f, -10f);
 
+		// The canvas covers the camera's view at 100 canvas units a world unit, so a chest's
+		// canvas point (measured from the top left, as EagleCollect_OpenChest works it out) lands
+		// where the chest is.
 		RectTransform canvas = SceneKit.Make("Canvas").AddComponent<RectTransform>();
+		float viewHeight = 2f * camera.orthographicSize;
+		canvas.sizeDelta = new Vector2(100f * viewHeight * Host.Aspect, 100f * viewHeight);
+		canvas.localScale = new Vector3(0.01f, 0.01f, 0.01f);
 		Transform ui = canvas.transform;
+		GameObject topLeft = SceneKit.Make("TopLeft", ui);
+		topLeft.transform.localPosition = new Vector3(-canvas.sizeDelta.x / 2f, canvas.sizeDelta.y / 2f, 0f);
 
 		// The ad object the button controller may message.
 		GameObject admob = SceneKit.Make("AdmobInterstitial");
 		admob.AddComponent<AdmobInterstitial>();
 
-		// Controllers are made first (inactive until wired), as a scene file holds them all at once.
-		GameObject system = SceneKit.Make("GameSystem", null, false);
+		// The controllers (the host wakes the scene's objects once the builder returns).
+		GameObject system = SceneKit.Make("GameSystem");
 		EagleBattle_GameCalculator gameCalculator = system.AddComponent<EagleBattle_GameCalculator>();
 		EagleBattle_ButtonController buttonController = SceneKit.Add<EagleBattle_ButtonController>("ButtonController", system.transform);
 		Fading fading = buttonController.gameObject.AddComponent<Fading>();
@@ -66,7 +74,7 @@ public static class EagleCollectScene {
 		quest.questClear_effect = SceneKit.Make("QuestClearEffect", quest.transform, false);
 
 		// Reward coins and gems: templates that fly from the opened chest to the HUD.
-		EagleBattle_SpawnRewardController spawnReward = SpawnReward(system.transform, ui, showDamageGoldGem, goldIcon, gemIcon);
+		EagleBattle_SpawnRewardController spawnReward = SpawnReward(system.transform, ui, topLeft.transform, showDamageGoldGem, goldIcon, gemIcon);
 
 		gameCalculator.buttonController = buttonController;
 		gameCalculator.showDamageGoldGem = showDamageGoldGem;
@@ -149,8 +157,6 @@ public static class EagleCollectScene {
 		SceneButtons.Add("rate", rate.window_Rate, rateLabel.RateButton);
 		SceneButtons.Add("later", rate.window_Rate, rateLabel.CloseButton);
 		SceneButtons.Add("Goto_Battle", null, buttonController.Goto_Battle);
-
-		system.SetActive(true);
 	}
 
 	static GameObject Place(GameObject go, float x, float y){
@@ -184,7 +190,7 @@ public static class EagleCollectScene {
 
 	// The reward spawner: every marker it reads at Awake, and the coin and gem templates that fly
 	// from an opened chest (moveType "OpenedChest_Move") to the gold and gem icons.
-	static EagleBattle_SpawnRewardController SpawnReward(Transform system, Transform ui,
+	static EagleBattle_SpawnRewardController SpawnReward(Transform system, Transform ui, Transform topLeft,
 	                                                     EagleBattle_ShowDamageGoldGem hud, GameObject goldIcon, GameObject gemIcon){
 		EagleBattle_SpawnRewardController spawn = SceneKit.Add<EagleBattle_SpawnRewardController>("SpawnReward", system);
 		Transform marks = SceneKit.Make("RewardMarks", spawn.transform).transform;
@@ -217,7 +223,7 @@ public static class EagleCollectScene {
 		spawn.CollectGold_boundMaxX = Place(SceneKit.Make("CollectGold_MaxX", marks), 1f, 0f);
 		spawn.CollectGold_boundMinY = Place(SceneKit.Make("CollectGold_MinY", marks), 0f, 1f);
 		spawn.CollectGold_boundMaxY = Place(SceneKit.Make("CollectGold_MaxY", marks), 0f, 2f);
-		spawn.OpenChestRef = SceneKit.Make("OpenChestRef", ui).AddComponent<RectTransform>();
+		spawn.OpenChestRef = SceneKit.Make("OpenChestRef", topLeft).AddComponent<RectTransform>();
 		spawn.clickEffect = SceneKit.Make("ClickEffect", marks, false);
 		spawn.soundSpawnGold = SceneKit.Clip();
 		spawn.soundSpawnGem = SceneKit.Clip();
