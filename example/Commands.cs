@@ -46,7 +46,7 @@ public static class Commands {
 			return output.ToString();
 		case "click":
 			int times = 1;
-			if(words.Length > 2 && int.TryParse(words[words.Length - 1], out times)){
+			if(words.Length > 2 && !SceneButtons.Names.Contains(rest) && int.TryParse(words[words.Length - 1], out times)){
 				rest = string.Join(" ", words.Skip(1).Take(words.Length - 2));
 			}else{
 				times = 1;
@@ -90,7 +90,7 @@ public static class Commands {
 				output.AppendLine("no ball");
 				break;
 			}
-			ball.transform.position += new Vector3(0, Number(rest), 0);
+			ball.transform.position += new Vector3(0, Math.Max(0, Number(rest)), 0);
 			Host.RunFrames(1);
 			break;
 		case "pause":

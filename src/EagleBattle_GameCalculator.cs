@@ -930,10 +930,10 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Waits, as the team does, while attacks are stopped (also the whole time in EagleCollect).
+	/// Waits, as the team does, while attacks are stopped, and where there is no enemy (EagleCollect).
 	/// </summary>
 	void AutoTap() {
-		if (!StaticStatus_Player.isAutoAttack || StaticStatus_Game.isStopAttack) {
+		if (!StaticStatus_Player.isAutoAttack || StaticStatus_Game.isStopAttack || enemyController == null) {
 			return;
 		}
 		autoTapTime += Time.deltaTime;

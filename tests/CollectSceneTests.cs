@@ -58,6 +58,7 @@ public class CollectSceneTests {
 	public void Job24_GemsBuyAChestCapacityLevel(){
 		TestSetup.Fresh("EagleCollect");
 		StaticStatus_Game.nowGem = 100;
+		Utility_SaveLoadGame.SaveData();
 		TestSetup.Restart("EagleCollect");
 
 		Commands.Execute("click upgrade");
