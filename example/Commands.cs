@@ -101,7 +101,7 @@ public static class Commands {
 			break;
 		case "quit":
 			Host.Quit();
-			break;
+			return "quit\n";
 		default:
 			output.AppendLine("commands: " + Help);
 			return output.ToString();
