@@ -77,7 +77,7 @@ public static class EagleBattleScene {
 		// ---- controllers
 		EagleBattle_GameCalculator gameCalculator = system.AddComponent<EagleBattle_GameCalculator>();
 		EagleBattle_NotificationController notification = system.AddComponent<EagleBattle_NotificationController>();
-		system.AddComponent<EagleBattle_SkillCoolDownController>();
+		EagleBattle_SkillCoolDownController coolDown = system.AddComponent<EagleBattle_SkillCoolDownController>();
 		EagleBattle_SpawnRewardController spawnReward = system.AddComponent<EagleBattle_SpawnRewardController>();
 		EagleBattle_EnemyController enemyController = enemyRoot.AddComponent<EagleBattle_EnemyController>();
 		EagleBattle_EnemyController_Effect enemyEffect = enemyRoot.AddComponent<EagleBattle_EnemyController_Effect>();
@@ -109,8 +109,8 @@ public static class EagleBattleScene {
 		// ---- HUD: gold, gems, damage
 		GameObject hud = SceneKit.Make("HUD", ui);
 		EagleBattle_ShowDamageGoldGem showDamageGoldGem = hud.AddComponent<EagleBattle_ShowDamageGoldGem>();
-		GameObject goldIcon = Place(SceneKit.Make("GoldIcon", hud.transform), -3f, 8f);
-		GameObject gemIcon = Place(SceneKit.Make("GemIcon", hud.transform), 3f, 8f);
+		GameObject goldIcon = SceneKit.Place(SceneKit.Make("GoldIcon", hud.transform), -3f, 8f);
+		GameObject gemIcon = SceneKit.Place(SceneKit.Make("GemIcon", hud.transform), 3f, 8f);
 		showDamageGoldGem.gold_text = SceneKit.Label("Gold", goldIcon.transform);
 		showDamageGoldGem.gem_text = SceneKit.Label("Gems", gemIcon.transform);
 		showDamageGoldGem.tapDamage_text = SceneKit.Label("TapDamage", hud.transform);
@@ -122,8 +122,8 @@ public static class EagleBattleScene {
 		GameObject gemGain = TextMark("GemGain", gemIcon.transform, "+");
 
 		// ---- message banners
-		FadeEffectShowText_Effect chestText = Banner("ChestMessage", ui);
-		FadeEffectShowText_Effect shopText = Banner("ShopMessage", ui);
+		FadeEffectShowText_Effect chestText = SceneKit.Banner("ChestMessage", ui);
+		FadeEffectShowText_Effect shopText = SceneKit.Banner("ShopMessage", ui);
 
 		// ---- background
 		int backgrounds = 4;
@@ -204,7 +204,7 @@ public static class EagleBattleScene {
 		teamController.team_15_Lion = members[14];
 
 		// ---- reward flights: marks, bounds and coin templates
-		Place(marks, 0f, 0f);
+		SceneKit.Place(marks, 0f, 0f);
 		spawnReward.Obj_velocity_start = Mark("VelocityStart", marks.transform, 0f, 0f);
 		spawnReward.Obj_velocity_end = Mark("VelocityEnd", marks.transform, 10f, 0f);
 		spawnReward.gold_particle_effect_pos = Mark("GoldEffectPos", marks.transform, -3f, 8f);
@@ -256,7 +256,7 @@ public static class EagleBattleScene {
 		spawnReward.gold_3_collectGold = coin("GoldCollect", "CollectGold_Move", false);
 
 		// ---- quest panel
-		GameObject questPanel = Place(SceneKit.Make("Quest", ui), 0f, 6f);
+		GameObject questPanel = SceneKit.Place(SceneKit.Make("Quest", ui), 0f, 6f);
 		EagleBattle_QuestController_Label quest = questPanel.AddComponent<EagleBattle_QuestController_Label>();
 		quest.questNumber_text = SceneKit.Label("QuestNumber", questPanel.transform);
 		quest.description_text = SceneKit.Label("Description", questPanel.transform);
@@ -453,6 +453,7 @@ public static class EagleBattleScene {
 		gameCalculator.enemyController = enemyController;
 		gameCalculator.teamController = teamController;
 		gameCalculator.buttonController = buttonController;
+		coolDown.buttonController = buttonController;
 		gameCalculator.showDamageGoldGem = showDamageGoldGem;
 		gameCalculator.spawnRewardController = spawnReward;
 		gameCalculator.questController_Label = quest;
@@ -503,13 +504,8 @@ public static class EagleBattleScene {
 		return SceneKit.Make(name, null, false);
 	}
 
-	static GameObject Place(GameObject go, float x, float y){
-		go.transform.position = new Vector3(x, y, 0f);
-		return go;
-	}
-
 	static GameObject Mark(string name, Transform parent, float x, float y){
-		return Place(SceneKit.Make(name, parent), x, y);
+		return SceneKit.Place(SceneKit.Make(name, parent), x, y);
 	}
 
 	/// <summary>An inactive template the code clones and shows.</summary>
@@ -531,15 +527,6 @@ public static class EagleBattleScene {
 		move.mark_text = go.AddComponent<Text>();
 		move.prefix = prefix;
 		return go;
-	}
-
-	static FadeEffectShowText_Effect Banner(string name, Transform parent){
-		GameObject go = SceneKit.Make(name, parent, false);
-		FadeEffectShowText_Effect banner = go.AddComponent<FadeEffectShowText_Effect>();
-		banner.show_text = go.AddComponent<Text>();
-		banner.sound_1 = SceneKit.Clip();
-		banner.sound_2 = SceneKit.Clip();
-		return banner;
 	}
 
 	/// <summary>A bar: child 0 the frame, its child 0 the fill the code scales.</summary>
@@ -788,7 +775,7 @@ public static class EagleBattleScene {
 		label.Ultimate_text.transform.GetChild(0).GetComponent<Text>().text = "COMPLETE";
 		label.Claim_button = LabelButton("ClaimButton", go.transform);
 		label.Claim_button.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "CLAIM";
-		label.Gem_acheivement_pos = Place(SceneKit.Make("GemPos", go.transform), 0f, 3f);
+		label.Gem_acheivement_pos = SceneKit.Place(SceneKit.Make("GemPos", go.transform), 0f, 3f);
 		label.Foreground_claim = SceneKit.Art();
 		label.Foreground_notClaim = SceneKit.Art();
 		label.Label_base_normal = SceneKit.Art();

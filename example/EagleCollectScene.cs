@@ -47,8 +47,8 @@ public static class EagleCollectScene {
 
 		// HUD: gold and gems (the damage labels are part of the shared HUD but hidden here).
 		EagleBattle_ShowDamageGoldGem showDamageGoldGem = SceneKit.Add<EagleBattle_ShowDamageGoldGem>("HUD", ui);
-		GameObject goldIcon = Place(SceneKit.Make("GoldIcon", showDamageGoldGem.transform), -3f, 4f);
-		GameObject gemIcon = Place(SceneKit.Make("GemIcon", showDamageGoldGem.transform), 3f, 4f);
+		GameObject goldIcon = SceneKit.Place(SceneKit.Make("GoldIcon", showDamageGoldGem.transform), -3f, 4f);
+		GameObject gemIcon = SceneKit.Place(SceneKit.Make("GemIcon", showDamageGoldGem.transform), 3f, 4f);
 		showDamageGoldGem.gold_text = SceneKit.Label("Gold", goldIcon.transform);
 		showDamageGoldGem.gem_text = SceneKit.Label("Gem", gemIcon.transform);
 		GameObject damage = SceneKit.Make("Damage", showDamageGoldGem.transform, false);
@@ -58,8 +58,8 @@ public static class EagleCollectScene {
 		showDamageGoldGem.getGem_effect = SceneKit.Make("GetGemEffect", gemIcon.transform, false);
 
 		// Message banners of the calculator.
-		FadeEffectShowText_Effect chestText = Banner("ChestText", ui);
-		FadeEffectShowText_Effect buyItemText = Banner("BuyItemText", ui);
+		FadeEffectShowText_Effect chestText = SceneKit.Banner("ChestText", ui);
+		FadeEffectShowText_Effect buyItemText = SceneKit.Banner("BuyItemText", ui);
 
 		// The quest panel belongs to the battle scene's HUD; here it stays hidden, but buying
 		// through the calculator refreshes it.
@@ -139,7 +139,7 @@ public static class EagleCollectScene {
 		GameObject field = SceneKit.Make("ChestField");
 		collect.AllPos = new GameObject[15];
 		for(int i = 0; i < collect.AllPos.Length; i++){
-			collect.AllPos[i] = Place(SceneKit.Make("Slot_" + i, field.transform), -4f + 2f * (i % 5), -2f + 2f * (i / 5));
+			collect.AllPos[i] = SceneKit.Place(SceneKit.Make("Slot_" + i, field.transform), -4f + 2f * (i % 5), -2f + 2f * (i / 5));
 		}
 		collect.AllChest = new GameObject[collect.AllPos.Length];
 		collect.NORMAL_OpenChest = Chest(NormalChest, "Normal", gameCalculator, collect, canvas);
@@ -157,20 +157,6 @@ public static class EagleCollectScene {
 		SceneButtons.Add("rate", rate.window_Rate, rateLabel.RateButton);
 		SceneButtons.Add("later", rate.window_Rate, rateLabel.CloseButton);
 		SceneButtons.Add("Goto_Battle", null, buttonController.Goto_Battle);
-	}
-
-	static GameObject Place(GameObject go, float x, float y){
-		go.transform.position = new Vector3(x, y, 0f);
-		return go;
-	}
-
-	static FadeEffectShowText_Effect Banner(string name, Transform parent){
-		GameObject go = SceneKit.Make(name, parent, false);
-		FadeEffectShowText_Effect banner = go.AddComponent<FadeEffectShowText_Effect>();
-		banner.show_text = go.AddComponent<Text>();
-		banner.sound_1 = SceneKit.Clip();
-		banner.sound_2 = SceneKit.Clip();
-		return banner;
 	}
 
 	static GameObject Chest(string name, string type, EagleBattle_GameCalculator gameCalculator,
@@ -194,35 +180,35 @@ public static class EagleCollectScene {
 	                                                     EagleBattle_ShowDamageGoldGem hud, GameObject goldIcon, GameObject gemIcon){
 		EagleBattle_SpawnRewardController spawn = SceneKit.Add<EagleBattle_SpawnRewardController>("SpawnReward", system);
 		Transform marks = SceneKit.Make("RewardMarks", spawn.transform).transform;
-		spawn.Obj_velocity_start = Place(SceneKit.Make("VelocityStart", marks), 0f, 0f);
-		spawn.Obj_velocity_end = Place(SceneKit.Make("VelocityEnd", marks), 10f, 0f);
-		spawn.gold_particle_effect_pos = Place(SceneKit.Make("GoldEffectPos", marks), -3f, 4f);
-		spawn.gem_particle_effect_pos = Place(SceneKit.Make("GemEffectPos", marks), 3f, 4f);
-		spawn.QuestClearEffect_pos = Place(SceneKit.Make("QuestClearEffectPos", marks), 0f, 3f);
-		spawn.Kill_boundMinX = Place(SceneKit.Make("Kill_MinX", marks), -2f, 0f);
-		spawn.Kill_boundMaxX = Place(SceneKit.Make("Kill_MaxX", marks), 2f, 0f);
-		spawn.Kill_boundMinY = Place(SceneKit.Make("Kill_MinY", marks), 0f, 0f);
-		spawn.Kill_boundMaxY = Place(SceneKit.Make("Kill_MaxY", marks), 0f, 2f);
-		spawn.SpawnKill_boundMinX = Place(SceneKit.Make("SpawnKill_MinX", marks), -1f, 0f);
-		spawn.SpawnKill_boundMaxX = Place(SceneKit.Make("SpawnKill_MaxX", marks), 1f, 0f);
-		spawn.SpawnKill_boundMinY = Place(SceneKit.Make("SpawnKill_MinY", marks), 0f, -1f);
-		spawn.SpawnKill_boundMaxY = Place(SceneKit.Make("SpawnKill_MaxY", marks), 0f, 1f);
-		spawn.Quest_boundMinX = Place(SceneKit.Make("Quest_MinX", marks), -1f, 0f);
-		spawn.Quest_boundMaxX = Place(SceneKit.Make("Quest_MaxX", marks), 1f, 0f);
-		spawn.Quest_boundMinY = Place(SceneKit.Make("Quest_MinY", marks), 0f, 1f);
-		spawn.Quest_boundMaxY = Place(SceneKit.Make("Quest_MaxY", marks), 0f, 2f);
-		spawn.Achievement_boundMinX = Place(SceneKit.Make("Achievement_MinX", marks), -1f, 0f);
-		spawn.Achievement_boundMaxX = Place(SceneKit.Make("Achievement_MaxX", marks), 1f, 0f);
-		spawn.Achievement_boundMinY = Place(SceneKit.Make("Achievement_MinY", marks), 0f, 1f);
-		spawn.Achievement_boundMaxY = Place(SceneKit.Make("Achievement_MaxY", marks), 0f, 2f);
-		spawn.Video_boundMinX = Place(SceneKit.Make("Video_MinX", marks), -1f, 0f);
-		spawn.Video_boundMaxX = Place(SceneKit.Make("Video_MaxX", marks), 1f, 0f);
-		spawn.Video_boundMinY = Place(SceneKit.Make("Video_MinY", marks), 0f, 1f);
-		spawn.Video_boundMaxY = Place(SceneKit.Make("Video_MaxY", marks), 0f, 2f);
-		spawn.CollectGold_boundMinX = Place(SceneKit.Make("CollectGold_MinX", marks), -1f, 0f);
-		spawn.CollectGold_boundMaxX = Place(SceneKit.Make("CollectGold_MaxX", marks), 1f, 0f);
-		spawn.CollectGold_boundMinY = Place(SceneKit.Make("CollectGold_MinY", marks), 0f, 1f);
-		spawn.CollectGold_boundMaxY = Place(SceneKit.Make("CollectGold_MaxY", marks), 0f, 2f);
+		spawn.Obj_velocity_start = SceneKit.Place(SceneKit.Make("VelocityStart", marks), 0f, 0f);
+		spawn.Obj_velocity_end = SceneKit.Place(SceneKit.Make("VelocityEnd", marks), 10f, 0f);
+		spawn.gold_particle_effect_pos = SceneKit.Place(SceneKit.Make("GoldEffectPos", marks), -3f, 4f);
+		spawn.gem_particle_effect_pos = SceneKit.Place(SceneKit.Make("GemEffectPos", marks), 3f, 4f);
+		spawn.QuestClearEffect_pos = SceneKit.Place(SceneKit.Make("QuestClearEffectPos", marks), 0f, 3f);
+		spawn.Kill_boundMinX = SceneKit.Place(SceneKit.Make("Kill_MinX", marks), -2f, 0f);
+		spawn.Kill_boundMaxX = SceneKit.Place(SceneKit.Make("Kill_MaxX", marks), 2f, 0f);
+		spawn.Kill_boundMinY = SceneKit.Place(SceneKit.Make("Kill_MinY", marks), 0f, 0f);
+		spawn.Kill_boundMaxY = SceneKit.Place(SceneKit.Make("Kill_MaxY", marks), 0f, 2f);
+		spawn.SpawnKill_boundMinX = SceneKit.Place(SceneKit.Make("SpawnKill_MinX", marks), -1f, 0f);
+		spawn.SpawnKill_boundMaxX = SceneKit.Place(SceneKit.Make("SpawnKill_MaxX", marks), 1f, 0f);
+		spawn.SpawnKill_boundMinY = SceneKit.Place(SceneKit.Make("SpawnKill_MinY", marks), 0f, -1f);
+		spawn.SpawnKill_boundMaxY = SceneKit.Place(SceneKit.Make("SpawnKill_MaxY", marks), 0f, 1f);
+		spawn.Quest_boundMinX = SceneKit.Place(SceneKit.Make("Quest_MinX", marks), -1f, 0f);
+		spawn.Quest_boundMaxX = SceneKit.Place(SceneKit.Make("Quest_MaxX", marks), 1f, 0f);
+		spawn.Quest_boundMinY = SceneKit.Place(SceneKit.Make("Quest_MinY", marks), 0f, 1f);
+		spawn.Quest_boundMaxY = SceneKit.Place(SceneKit.Make("Quest_MaxY", marks), 0f, 2f);
+		spawn.Achievement_boundMinX = SceneKit.Place(SceneKit.Make("Achievement_MinX", marks), -1f, 0f);
+		spawn.Achievement_boundMaxX = SceneKit.Place(SceneKit.Make("Achievement_MaxX", marks), 1f, 0f);
+		spawn.Achievement_boundMinY = SceneKit.Place(SceneKit.Make("Achievement_MinY", marks), 0f, 1f);
+		spawn.Achievement_boundMaxY = SceneKit.Place(SceneKit.Make("Achievement_MaxY", marks), 0f, 2f);
+		spawn.Video_boundMinX = SceneKit.Place(SceneKit.Make("Video_MinX", marks), -1f, 0f);
+		spawn.Video_boundMaxX = SceneKit.Place(SceneKit.Make("Video_MaxX", marks), 1f, 0f);
+		spawn.Video_boundMinY = SceneKit.Place(SceneKit.Make("Video_MinY", marks), 0f, 1f);
+		spawn.Video_boundMaxY = SceneKit.Place(SceneKit.Make("Video_MaxY", marks), 0f, 2f);
+		spawn.CollectGold_boundMinX = SceneKit.Place(SceneKit.Make("CollectGold_MinX", marks), -1f, 0f);
+		spawn.CollectGold_boundMaxX = SceneKit.Place(SceneKit.Make("CollectGold_MaxX", marks), 1f, 0f);
+		spawn.CollectGold_boundMinY = SceneKit.Place(SceneKit.Make("CollectGold_MinY", marks), 0f, 1f);
+		spawn.CollectGold_boundMaxY = SceneKit.Place(SceneKit.Make("CollectGold_MaxY", marks), 0f, 2f);
 		spawn.OpenChestRef = SceneKit.Make("OpenChestRef", topLeft).AddComponent<RectTransform>();
 		spawn.clickEffect = SceneKit.Make("ClickEffect", marks, false);
 		spawn.soundSpawnGold = SceneKit.Clip();

@@ -29,4 +29,19 @@ public static class SceneKit {
 	public static Sprite Art(){
 		return new Sprite();
 	}
+
+	public static GameObject Place(GameObject go, float x, float y){
+		go.transform.position = new Vector3(x, y, 0f);
+		return go;
+	}
+
+	/// <summary>A banner text that shows, fades and hides (FadeEffectShowText_Effect).</summary>
+	public static FadeEffectShowText_Effect Banner(string name, Transform parent){
+		GameObject go = Make(name, parent, false);
+		FadeEffectShowText_Effect banner = go.AddComponent<FadeEffectShowText_Effect>();
+		banner.show_text = go.AddComponent<Text>();
+		banner.sound_1 = Clip();
+		banner.sound_2 = Clip();
+		return banner;
+	}
 }

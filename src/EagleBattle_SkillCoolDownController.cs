@@ -7,6 +7,9 @@ using System;
 /// </summary>
 public class EagleBattle_SkillCoolDownController : MonoBehaviour {
 
+	// The use buttons keep their own copy of the cooldown; they read the shortened one again.
+	public EagleBattle_ButtonController buttonController;
+
 	private bool isPausedGame;
 
 
@@ -53,6 +56,7 @@ public class EagleBattle_SkillCoolDownController : MonoBehaviour {
 			if (isPausedGame) {
 
 				CalculateTimeNotPlay ();
+				buttonController.SetAllSkillUseButtonLabel ();
 				isPausedGame = false;
 
 			}
