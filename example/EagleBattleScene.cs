@@ -20,8 +20,6 @@ using UnityEngine.UI;
 //   collect gold                          EagleBattle_ExtraButtonController.CollectGoldButton
 //   tutorial close, tutorial toggle, tutorial swipe    EagleBattle_TutorialController
 // The statistics panel sits in the setting window and fills itself when that opens.
-// Names that end in a number need the count too while `click` reads a last number as the count:
-// "click skill 1 1", "click use 2 1", "click achievement 10 1".
 
 /// <summary>
 /// The tap battle scene: one enemy at a time, the team that attacks it, the quest panel, the team,
