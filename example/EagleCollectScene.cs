@@ -7,7 +7,8 @@ using UnityEngine.UI;
 /// "tap PremiumChest(Clone)") to open it for gold or gems, which fly to the HUD.
 /// Buttons: "upgrade" opens the capacity panel, "buy chest capacity" buys a level with gems
 /// (too few gems opens the mini gem offer: "buy gemPack_1", "close gem offer"), "close upgrade";
-/// the rate prompt that shows once the chests are opened: "rate", "later"; "Goto_Battle".
+/// the rate prompt that shows once the chests are opened: "rate", "later"; "Goto_Battle";
+/// "Itemshop_Gold", whose "gold ultimateKill" cannot be bought here, "shop close".
 /// </summary>
 public static class EagleCollectScene {
 	public const string NormalChest = "NormalChest";
@@ -88,8 +89,15 @@ public static class EagleCollectScene {
 		GameObject windowBuy = SceneKit.Make("Window_Buy", ui, false);
 		SceneKit.Make("Background", windowBuy.transform);
 		SceneKit.Make("Content", SceneKit.Make("Scroll", SceneKit.Make("GemShop", windowBuy.transform).transform).transform);
-		SceneKit.Make("Content", SceneKit.Make("Scroll", SceneKit.Make("GoldShop", windowBuy.transform).transform).transform);
+		Transform goldShop = SceneKit.Make("Content", SceneKit.Make("Scroll", SceneKit.Make("GoldShop", windowBuy.transform).transform).transform).transform;
 		buttonController.Window_Buy = windowBuy;
+		buttonController.Window_Setting = SceneKit.Make("Window_Setting", ui, false);
+		// The gold shop's battle items answer "cannotBuy" here: there is no enemy to use them on.
+		EagleBattle_BuyGoldButtonController buyGold = goldShop.gameObject.AddComponent<EagleBattle_BuyGoldButtonController>();
+		buyGold.gameCalculator = gameCalculator;
+		buyGold.buttonController = buttonController;
+		buyGold.click_sound = SceneKit.Clip();
+		SceneKit.Label("Item", goldShop).text = "ULTIMATE KILL";
 		GameObject gemOffer = SceneKit.Make("Window_BuyGem_Mini", ui, false);
 		SceneKit.Label("Offer", gemOffer.transform).text = "GET MORE GEMS";
 		buttonController.Window_BuyGem_Mini = gemOffer;
@@ -154,6 +162,9 @@ public static class EagleCollectScene {
 		SceneButtons.Add("close upgrade", upgradeWindow, () => upgradeWindow.SetActive(false));
 		SceneButtons.Add("buy gemPack_1", gemOffer, () => buyGem.BuyGemPack("gemPack_1"));
 		SceneButtons.Add("close gem offer", gemOffer, buttonController.BuyGem_Mini_Close);
+		SceneButtons.Add("Itemshop_Gold", null, buttonController.Itemshop_Gold);
+		SceneButtons.Add("gold ultimateKill", goldShop.gameObject, () => buyGold.BuyGoldPack("cannotBuy"));
+		SceneButtons.Add("shop close", windowBuy, buttonController.Close_ItemshopAndSetting);
 		SceneButtons.Add("rate", rate.window_Rate, rateLabel.RateButton);
 		SceneButtons.Add("later", rate.window_Rate, rateLabel.CloseButton);
 		SceneButtons.Add("Goto_Battle", null, buttonController.Goto_Battle);

@@ -2,7 +2,6 @@ using UnityEngine;
 using Xunit;
 
 // Jobs 12-13: the gold shop (paid in gems) and the gem shop (paid through the billing stand-in).
-// No button of any scene sends "cannotBuy" to the gold shop, so that answer is not tested here.
 public class ShopTests {
 	static void BattleWithGems(double gems){
 		TestSetup.Battle();
@@ -38,6 +37,17 @@ public class ShopTests {
 		Assert.Equal("0HP", Commands.TextOf("EnemyHP"));
 		Assert.Equal("1/5", Commands.TextOf("Quest/Progress"));
 		Assert.False(SceneButtons.IsShown("shop close"));
+	}
+
+	[Fact]
+	public void Job12_TheCollectScenesGoldShopSaysItCannotSellBattleItems(){
+		TestSetup.Fresh("EagleCollect");
+		StaticStatus_Game.nowGem = 100;
+		Commands.Execute("click Itemshop_Gold");
+		Commands.Execute("click gold ultimateKill");
+
+		Assert.Equal("CANNOT BUY IN THIS SCENE", Commands.TextOf("BuyItemText"));
+		Assert.Equal(100, StaticStatus_Game.nowGem);
 	}
 
 	[Fact]
