@@ -32,8 +32,6 @@ namespace UnityEngine
 
 		public int length { get { return list.Count; } }
 
-		public Keyframe this[int index] { get { return list[index]; } }
-
 		// Index of the new key, or -1 (nothing added) if a key already has that time.
 		public int AddKey(Keyframe key)
 		{
@@ -44,12 +42,6 @@ namespace UnityEngine
 				return -1;
 			list.Insert(i, key);
 			return i;
-		}
-
-		// Unity smooths the tangents here; this stand-in leaves them flat.
-		public int AddKey(float time, float value)
-		{
-			return AddKey(new Keyframe(time, value));
 		}
 
 		// Replaces the key at index and returns its new index. As in Unity, if another key
@@ -69,11 +61,6 @@ namespace UnityEngine
 				}
 			}
 			return AddKey(key);
-		}
-
-		public void RemoveKey(int index)
-		{
-			list.RemoveAt(index);
 		}
 
 		public float Evaluate(float time)

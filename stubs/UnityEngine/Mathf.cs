@@ -8,9 +8,6 @@ namespace UnityEngine
 		public const float PI = (float) Math.PI;
 		public const float Deg2Rad = PI * 2f / 360f;
 		public const float Rad2Deg = 1f / Deg2Rad;
-		public static readonly float Epsilon = float.Epsilon;
-		public const float Infinity = float.PositiveInfinity;
-		public const float NegativeInfinity = float.NegativeInfinity;
 
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int value) { return Math.Abs(value); }
@@ -20,12 +17,6 @@ namespace UnityEngine
 		public static float Sqrt(float f) { return (float) Math.Sqrt(f); }
 		public static float Pow(float f, float p) { return (float) Math.Pow(f, p); }
 		public static float Floor(float f) { return (float) Math.Floor(f); }
-		public static float Ceil(float f) { return (float) Math.Ceiling(f); }
-		public static float Round(float f) { return (float) Math.Round(f); }
-		public static int FloorToInt(float f) { return (int) Math.Floor(f); }
-		public static int CeilToInt(float f) { return (int) Math.Ceiling(f); }
-		// Like Unity: halves go to the even number.
-		public static int RoundToInt(float f) { return (int) Math.Round(f); }
 
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Max(float a, float b) { return a > b ? a : b; }
@@ -60,13 +51,5 @@ namespace UnityEngine
 		}
 
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-
-		public static bool Approximately(float a, float b)
-		{
-			return Abs(b - a) < Max(1e-6f * Max(Abs(a), Abs(b)), Epsilon * 8f);
-		}
-
-		// 1 for zero and positive, -1 for negative, as in Unity.
-		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 	}
 }

@@ -32,54 +32,6 @@ namespace UnityEngine
 			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float) Math.Cos(half));
 		}
 
-		// Unity's order: about z, then x, then y.
-		public static Quaternion Euler(float x, float y, float z)
-		{
-			return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-		}
-
-		public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
-
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				float m00 = 1f - 2f * (y * y + z * z);
-				float m02 = 2f * (x * z + w * y);
-				float m10 = 2f * (x * y + w * z);
-				float m11 = 1f - 2f * (x * x + z * z);
-				float m12 = 2f * (y * z - w * x);
-				float m20 = 2f * (x * z - w * y);
-				float m22 = 1f - 2f * (x * x + y * y);
-				double ex, ey, ez;
-				float sx = Mathf.Clamp(-m12, -1f, 1f);
-				ex = Math.Asin(sx);
-				if (Math.Abs(sx) < 0.99999f)
-				{
-					ey = Math.Atan2(m02, m22);
-					ez = Math.Atan2(m10, m11);
-				}
-				else
-				{
-					ey = Math.Atan2(-m20, m00);
-					ez = 0.0;
-				}
-				return new Vector3(Wrap360(ex), Wrap360(ey), Wrap360(ez));
-			}
-			set
-			{
-				this = Euler(value.x, value.y, value.z);
-			}
-		}
-
-		static float Wrap360(double radians)
-		{
-			float d = (float) (radians * Mathf.Rad2Deg) % 360f;
-			if (d < 0f)
-				d += 360f;
-			return d;
-		}
-
 		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
 		public static Quaternion operator *(Quaternion l, Quaternion r)
