@@ -13,25 +13,6 @@ namespace UnityEngine
 		{
 		}
 
-		public AnimationCurve(params Keyframe[] keys)
-		{
-			this.keys = keys;
-		}
-
-		public Keyframe[] keys
-		{
-			get { return list.ToArray(); }
-			set
-			{
-				list.Clear();
-				if (value != null)
-					list.AddRange(value);
-				list.Sort((a, b) => a.time.CompareTo(b.time));
-			}
-		}
-
-		public int length { get { return list.Count; } }
-
 		// Index of the new key, or -1 (nothing added) if a key already has that time.
 		public int AddKey(Keyframe key)
 		{

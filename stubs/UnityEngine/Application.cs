@@ -74,9 +74,6 @@ namespace UnityEngine
 					case "int":
 						values[key] = int.Parse(value, CultureInfo.InvariantCulture);
 						break;
-					case "float":
-						values[key] = float.Parse(value, CultureInfo.InvariantCulture);
-						break;
 					default:
 						values[key] = value;
 						break;
@@ -89,8 +86,8 @@ namespace UnityEngine
 			var sb = new StringBuilder();
 			foreach (var kv in values)
 			{
-				string type = kv.Value is int ? "int" : kv.Value is float ? "float" : "string";
-				string text = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+				string type = kv.Value is int ? "int" : "string";
+				string text = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
 				sb.Append(Escape(kv.Key)).Append('\t').Append(type).Append('\t').Append(Escape(text)).Append('\n');
 			}
 			File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
@@ -122,17 +119,10 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value) { Set(key, value); }
-		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { return Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
+		public static int GetInt(string key) { return Values.TryGetValue(key, out object v) && v is int i ? i : 0; }
+		public static string GetString(string key) { return Values.TryGetValue(key, out object v) && v is string s ? s : ""; }
 
 		public static void DeleteAll()
 		{
@@ -144,7 +134,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Write(Text(message)); }
-		public static void LogWarning(object message) { Write("Warning: " + Text(message)); }
 		public static void LogError(object message) { Write("Error: " + Text(message)); }
 
 		static string Text(object message) { return message == null ? "Null" : Convert.ToString(message, CultureInfo.InvariantCulture); }
@@ -169,8 +158,6 @@ namespace UnityEngine
 		// One frame is one fixed step, so runs repeat exactly.
 		public static float deltaTime { get { return Engine.Step; } }
 		public static float fixedDeltaTime { get { return Engine.Step; } }
-		public static float time { get { return Engine.time; } }
-		public static int frameCount { get { return Engine.frameCount; } }
 	}
 }
 
@@ -178,6 +165,5 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		public static void LoadScene(string sceneName) { Application.LoadLevel(sceneName); }
 	}
 }

@@ -13,16 +13,11 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner == null ? null : owner.transform; } }
-		public string tag { get { return owner.tag; } set { owner.tag = value; } }
+		public string tag { get { return owner.tag; } }
 
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return owner.GetComponent(type); }
-		public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 
 		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -51,10 +46,6 @@ namespace UnityEngine
 		[NonSerialized] internal bool awoken, live, started;
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
-
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -91,8 +82,6 @@ namespace UnityEngine
 			}
 			return StartCoroutine(routine);
 		}
-
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 	}
 
 	public class YieldInstruction { }
@@ -109,11 +98,10 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal readonly System.Collections.Generic.Stack<IEnumerator> stack = new System.Collections.Generic.Stack<IEnumerator>();
 		internal bool finished;
-		// What it waits for: a frame (resumeFrame), a time (resumeTime), an async load or another coroutine.
+		// What it waits for: a frame (resumeFrame), a time (resumeTime) or an async load.
 		internal int resumeFrame;
 		internal float resumeTime;
 		internal AsyncOperation waitOp;
-		internal Coroutine waitCo;
 	}
 
 	public class AsyncOperation : YieldInstruction

@@ -45,10 +45,6 @@ namespace UnityEngine
 			order.Add(name);
 		}
 
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
-
-		public void SetTrigger(string name) { SetBool(name, true); }
-
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
 		{
 			for (int i = order.Count - 1; i >= 0; i--)
@@ -67,13 +63,10 @@ namespace UnityEngine
 		public bool IsName(string name) { return state == name; }
 	}
 
-	// No sound; plays are counted.
+	// No sound.
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip { get; set; }
-		public int playCount { get; private set; }
-
-		public void Play() { playCount++; }
+		public void Play() { }
 
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}

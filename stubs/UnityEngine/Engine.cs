@@ -301,11 +301,6 @@ namespace UnityEngine
 			invokes.Add(new InvokeEntry { target = mb, method = method, due = time + Math.Max(0f, delay), seq = invokeSeq++ });
 		}
 
-		internal static void CancelInvoke(MonoBehaviour mb, string method)
-		{
-			invokes.RemoveAll(e => ReferenceEquals(e.target, mb) && (method == null || e.method == method));
-		}
-
 		static void RunInvokes()
 		{
 			var due = invokes.FindAll(e => e.due <= time + 1e-4f);
@@ -349,7 +344,6 @@ namespace UnityEngine
 		static void Advance(Coroutine co)
 		{
 			co.waitOp = null;
-			co.waitCo = null;
 			co.resumeTime = 0f;
 			co.resumeFrame = frameCount + 1;
 			while (!co.finished)
@@ -385,8 +379,6 @@ namespace UnityEngine
 					co.resumeTime = time + w.seconds;
 				else if (y is AsyncOperation op)
 					co.waitOp = op;
-				else if (y is Coroutine other)
-					co.waitCo = other;
 				return;
 			}
 			coroutines.Remove(co);
@@ -396,8 +388,6 @@ namespace UnityEngine
 		{
 			if (co.waitOp != null)
 				return co.waitOp.isDone;
-			if (co.waitCo != null)
-				return co.waitCo.finished;
 			if (co.resumeTime > 0f)
 				return time >= co.resumeTime - 1e-4f;
 			return frameCount >= co.resumeFrame;

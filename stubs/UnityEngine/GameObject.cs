@@ -5,16 +5,12 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
-
 	public sealed class GameObject : Object
 	{
 		readonly List<Component> components = new List<Component>();
 		Transform tr;
 		bool active;
 		string tagName = "Untagged";
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name) : this(name, false, true) { }
 
@@ -99,23 +95,6 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public T GetComponentInChildren<T>()
-		{
-			if (activeInHierarchy)
-			{
-				T own = GetComponent<T>();
-				if (own != null)
-					return own;
-			}
-			foreach (Transform child in tr.ChildList())
-			{
-				T found = child.gameObject.GetComponentInChildren<T>();
-				if (found != null)
-					return found;
-			}
-			return default(T);
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject g in Engine.LiveObjects())
@@ -124,14 +103,10 @@ namespace UnityEngine
 			return null;
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
 		// Calls the method, public or private, on every MonoBehaviour of an active object.
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		public void SendMessage(string methodName, object value)
 		{
 			if (!activeInHierarchy)
 				return;
@@ -147,7 +122,7 @@ namespace UnityEngine
 				object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
 				Engine.SafeInvoke(m, mb, args);
 			}
-			if (!received && options == SendMessageOptions.RequireReceiver)
+			if (!received)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 	}

@@ -13,8 +13,6 @@ namespace UnityEngine
 		// Ends the current scene and builds this one at once.
 		public static void LoadScene(string name) { Engine.LoadNow(name); }
 
-		public static string LoadedScene { get { return Application.loadedLevelName; } }
-
 		// Each frame: Start, FixedUpdate, physics, Update, Invokes, coroutines, then the frame's
 		// destroys and scene load. One frame is 0.02 s.
 		public static void RunFrames(int count)

@@ -10,7 +10,6 @@ namespace UnityEngine
 		public const float Rad2Deg = 1f / Deg2Rad;
 
 		public static float Abs(float f) { return Math.Abs(f); }
-		public static int Abs(int value) { return Math.Abs(value); }
 		public static float Cos(float f) { return (float) Math.Cos(f); }
 		public static float Sin(float f) { return (float) Math.Sin(f); }
 		public static float Tan(float f) { return (float) Math.Tan(f); }
@@ -19,20 +18,9 @@ namespace UnityEngine
 		public static float Floor(float f) { return (float) Math.Floor(f); }
 
 		public static int Max(int a, int b) { return a > b ? a : b; }
-		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static int Min(int a, int b) { return a < b ? a : b; }
-		public static float Min(float a, float b) { return a < b ? a : b; }
 
 		public static float Clamp(float value, float min, float max)
-		{
-			if (value < min)
-				value = min;
-			else if (value > max)
-				value = max;
-			return value;
-		}
-
-		public static int Clamp(int value, int min, int max)
 		{
 			if (value < min)
 				value = min;
@@ -49,7 +37,5 @@ namespace UnityEngine
 				return 1f;
 			return value;
 		}
-
-		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 	}
 }

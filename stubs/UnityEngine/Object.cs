@@ -61,14 +61,6 @@ namespace UnityEngine
 			Engine.ScheduleDestroy(obj, t);
 		}
 
-		public static Object Instantiate(Object original)
-		{
-			if (IsNull(original))
-				throw new ArgumentException("The Object you want to instantiate is null.");
-			Transform t = TransformOf(original);
-			return t == null ? Engine.CloneAsset(original) : Instantiate(original, t.position, t.rotation);
-		}
-
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			if (IsNull(original))
@@ -80,15 +72,6 @@ namespace UnityEngine
 			if (original is Component c)
 				return map[c];
 			return clone;
-		}
-
-		static Transform TransformOf(Object o)
-		{
-			if (o is GameObject g)
-				return g.transform;
-			if (o is Component c)
-				return c.transform;
-			return null;
 		}
 	}
 

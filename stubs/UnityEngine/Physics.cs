@@ -20,7 +20,7 @@ namespace UnityEngine
 			foreach (GameObject go in Engine.LiveObjects())
 			{
 				Rigidbody rb = go.GetComponent<Rigidbody>();
-				if (rb == null || rb.isKinematic || !go.activeInHierarchy)
+				if (rb == null || !go.activeInHierarchy)
 					continue;
 				if (rb.useGravity)
 					rb.velocity = rb.velocity + gravity * dt;
@@ -31,8 +31,7 @@ namespace UnityEngine
 			foreach (GameObject go in Engine.LiveObjects())
 				if (go.activeInHierarchy)
 					foreach (Collider c in go.GetComponents<Collider>())
-						if (c.enabled)
-							colliders.Add(c);
+						colliders.Add(c);
 
 			var now = new HashSet<(Collider, Collider)>();
 			var began = new List<(Collider, Collider)>();
@@ -66,8 +65,8 @@ namespace UnityEngine
 				}
 				else
 				{
-					Send(a.gameObject, "OnCollisionEnter", new Collision(b, ClosestPoint(b, a.Center)));
-					Send(b.gameObject, "OnCollisionEnter", new Collision(a, ClosestPoint(a, b.Center)));
+					Send(a.gameObject, "OnCollisionEnter", new Collision(ClosestPoint(b, a.Center)));
+					Send(b.gameObject, "OnCollisionEnter", new Collision(ClosestPoint(a, b.Center)));
 				}
 			}
 		}
@@ -115,13 +114,11 @@ namespace UnityEngine
 	{
 		public Vector3 velocity { get; set; }
 		public bool useGravity { get; set; } = true;
-		public bool isKinematic { get; set; }
 	}
 
 	public class Collider : Component
 	{
 		public bool isTrigger { get; set; }
-		public bool enabled { get; set; } = true;
 
 		internal virtual Vector3 LocalCenter { get { return Vector3.zero; } }
 		internal Vector3 Center { get { return transform.TransformPoint(LocalCenter); } }
@@ -138,9 +135,6 @@ namespace UnityEngine
 	public class SphereCollider : Collider
 	{
 		public float radius { get; set; } = 0.5f;
-		public Vector3 center { get; set; }
-
-		internal override Vector3 LocalCenter { get { return center; } }
 
 		internal override float Radius
 		{
@@ -166,23 +160,17 @@ namespace UnityEngine
 	public struct ContactPoint
 	{
 		internal Vector3 p;
-		internal Collider other;
 
 		public Vector3 point { get { return p; } }
 	}
 
 	public class Collision
 	{
-		readonly Collider other;
-
-		internal Collision(Collider other, Vector3 point)
+		internal Collision(Vector3 point)
 		{
-			this.other = other;
-			contacts = new[] { new ContactPoint { p = point, other = other } };
+			contacts = new[] { new ContactPoint { p = point } };
 		}
 
 		public ContactPoint[] contacts { get; }
-		public Collider collider { get { return other; } }
-		public GameObject gameObject { get { return other.gameObject; } }
 	}
 }

@@ -4,7 +4,5 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-		public static int width { get { return 1920; } }
-		public static int height { get { return 1080; } }
 	}
 }

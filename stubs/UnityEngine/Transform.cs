@@ -121,17 +121,6 @@ namespace UnityEngine
 			Engine.Refresh(gameObject);
 		}
 
-		public Transform root
-		{
-			get
-			{
-				Transform t = this;
-				while (t.par != null)
-					t = t.par;
-				return t;
-			}
-		}
-
 		public int childCount { get { return children.Count; } }
 
 		public Transform GetChild(int index)

@@ -20,7 +20,6 @@ namespace UnityEngine.UI
 		string value = "";
 
 		public string text { get { return value; } set { this.value = value ?? ""; } }
-		public int fontSize { get; set; } = 14;
 	}
 
 	public class Image : Graphic
@@ -29,12 +28,7 @@ namespace UnityEngine.UI
 		public float fillAmount { get; set; } = 1f;
 	}
 
-	public class Selectable : UIBehaviour
-	{
-		public bool interactable { get; set; } = true;
-	}
-
-	public class Button : Selectable { }
+	public class Selectable : UIBehaviour { }
 
 	public class Toggle : Selectable
 	{
