@@ -466,8 +466,10 @@ public static class EagleBattleScene {
 		SceneButtons.Add("Skill", skillButton, buttonController.Skill_Button);
 		SceneButtons.Add("Achievement", achievementButton, buttonController.Achievement_Button);
 		SceneButtons.Add("Setting", settingButton, buttonController.Setting_Button);
-		// The close cross the team, skill and achievement windows share.
-		SceneButtons.Add("Close", null, buttonController.Close_Button);
+		// The team, skill and achievement windows each hold a close cross; all three call Close_Button.
+		foreach(GameObject window in new[] { windowTeam, windowSkill, windowAchievement }){
+			SceneButtons.Add("Close", TextButton("CloseButton", window.transform, "CLOSE"), buttonController.Close_Button);
+		}
 		SceneButtons.Add("setting close", settingClose, buttonController.Close_ItemshopAndSetting);
 		SceneButtons.Add("shop close", shopClose, buttonController.Close_ItemshopAndSetting);
 		SceneButtons.Add("Itemshop_Gold", goldShopButton, buttonController.Itemshop_Gold);

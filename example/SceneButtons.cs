@@ -4,11 +4,11 @@ using UnityEngine;
 
 /// <summary>
 /// The buttons of the loaded scene: name -> the handler a Unity Button would be wired to.
-/// A button whose object is hidden cannot be clicked, as on screen.
+/// A button whose objects are all hidden cannot be clicked, as on screen.
 /// </summary>
 public static class SceneButtons {
 	static readonly List<string> names = new List<string>();
-	static readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
+	static readonly Dictionary<string, List<GameObject>> objects = new Dictionary<string, List<GameObject>>();
 	static readonly Dictionary<string, Action> handlers = new Dictionary<string, Action>();
 
 	public static IEnumerable<string> Names { get { return names; } }
@@ -24,7 +24,10 @@ public static class SceneButtons {
 			names.Add(name);
 		}
 		if(button != null){
-			objects[name] = button;
+			if(!objects.ContainsKey(name)){
+				objects[name] = new List<GameObject>();
+			}
+			objects[name].Add(button);
 		}
 		handlers[name] = onClick;
 	}
@@ -33,8 +36,8 @@ public static class SceneButtons {
 		if(!handlers.ContainsKey(name)){
 			return false;
 		}
-		GameObject button;
-		return !objects.TryGetValue(name, out button) || (button != null && button.activeInHierarchy);
+		List<GameObject> buttons;
+		return !objects.TryGetValue(name, out buttons) || buttons.Exists(button => button != null && button.activeInHierarchy);
 	}
 
 	public static bool Click(string name){

@@ -448,7 +448,7 @@ public class EagleBattle_EnemyController : MonoBehaviour
 
 	/// <summary>
 	/// The isWaitDieAnimation flag set here makes later hits return early, so a death is handled
-	/// once. Skill hits don't check it.
+	/// once.
 	/// </summary>
 	void CheckHP0Enemy()
 	{
@@ -513,10 +513,12 @@ public class EagleBattle_EnemyController : MonoBehaviour
 
 	
 	/// <summary>
-	/// Skills 1 and 2 skip the death and attack-pause checks used by taps and team hits.
+	/// Skills 1 and 2 skip the attack-pause check used by taps and team hits; a dying enemy takes no hit.
 	/// </summary>
 	public void GetHitSkill_1()
 	{
+		if (isWaitDieAnimation)
+			return;
 		Camera.main.GetComponent<EagleBattle_CameraShakeEffect> ().ShakeSkill_1 ();
 
         double toHP = StaticStatus_ResultDamageAndGold.resultDamage_Skill_1;
@@ -529,6 +531,8 @@ public class EagleBattle_EnemyController : MonoBehaviour
 	
 	public void GetHitSkill_2()
 	{
+		if (isWaitDieAnimation)
+			return;
         double toHP = StaticStatus_ResultDamageAndGold.resultDamage_Skill_2;
 		nowEnemyHP -= toHP;
 

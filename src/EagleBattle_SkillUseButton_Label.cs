@@ -311,18 +311,22 @@ public class EagleBattle_SkillUseButton_Label : MonoBehaviour {
 
 		if (buttonName == "Skill_1") {
 			StaticStatus_Button.SkillButton_1.nowCoolDownTime = nowCoolDownTime;
+			StaticStatus_Button.SkillButton_1.nowDurationSkillTime = nowDurationSkillTime;
 			StaticStatus_Button.SkillButton_1.isUsingSkill = isUsingSkill;
 			StaticStatus_Button.SkillButton_1.isDurationTime = isDurationTime;
 		} else if (buttonName == "Skill_2") {
 			StaticStatus_Button.SkillButton_2.nowCoolDownTime = nowCoolDownTime;
+			StaticStatus_Button.SkillButton_2.nowDurationSkillTime = nowDurationSkillTime;
 			StaticStatus_Button.SkillButton_2.isUsingSkill = isUsingSkill;
 			StaticStatus_Button.SkillButton_2.isDurationTime = isDurationTime;
 		} else if (buttonName == "Skill_3") {
 			StaticStatus_Button.SkillButton_3.nowCoolDownTime = nowCoolDownTime;
+			StaticStatus_Button.SkillButton_3.nowDurationSkillTime = nowDurationSkillTime;
 			StaticStatus_Button.SkillButton_3.isUsingSkill = isUsingSkill;
 			StaticStatus_Button.SkillButton_3.isDurationTime = isDurationTime;
 		} else if (buttonName == "Skill_4") {
 			StaticStatus_Button.SkillButton_4.nowCoolDownTime = nowCoolDownTime;
+			StaticStatus_Button.SkillButton_4.nowDurationSkillTime = nowDurationSkillTime;
 			StaticStatus_Button.SkillButton_4.isUsingSkill = isUsingSkill;
 			StaticStatus_Button.SkillButton_4.isDurationTime = isDurationTime;
 		}

@@ -57,13 +57,21 @@ public class SkillTests {
 		double gold = StaticStatus_Game.nowGold;
 		Commands.Execute("click tap"); // one tap kills at this level
 		double normalKill = StaticStatus_Game.nowGold - gold;
+		// Meteor Dash lands on the dying enemy: no second kill, no second gold.
+		gold = StaticStatus_Game.nowGold;
+		Commands.Execute("click use 1 1");
+		Assert.Equal(gold, StaticStatus_Game.nowGold);
+		Assert.Equal("1/5", Commands.TextOf("Quest/Progress"));
 
 		Commands.Execute("wait 2");
 		Commands.Execute("click use 3 1");
+		Commands.Execute("pause"); // a pause keeps the rest of Berserk's duration
+		Commands.Execute("resume");
+		Commands.Execute("wait 1");
 		Commands.Execute("click tap");
 		Assert.Equal(Unit(tap * 1.5), Commands.TextOf("SkillText(Clone)"));
 
-		Commands.Execute("wait 2");
+		Commands.Execute("wait 60"); // Meteor Dash cools down
 		Commands.Execute("click use 4 1");
 		gold = StaticStatus_Game.nowGold;
 		Commands.Execute("click use 1 1");
