@@ -107,8 +107,8 @@ public static class EagleBattleScene {
 		// ---- HUD: gold, gems, damage
 		GameObject hud = SceneKit.Make("HUD", ui);
 		EagleBattle_ShowDamageGoldGem showDamageGoldGem = hud.AddComponent<EagleBattle_ShowDamageGoldGem>();
-		GameObject goldIcon = SceneKit.Place(SceneKit.Make("GoldIcon", hud.transform), -3f, 8f);
-		GameObject gemIcon = SceneKit.Place(SceneKit.Make("GemIcon", hud.transform), 3f, 8f);
+		GameObject goldIcon = SceneKit.Mark("GoldIcon", hud.transform, -3f, 8f);
+		GameObject gemIcon = SceneKit.Mark("GemIcon", hud.transform, 3f, 8f);
 		showDamageGoldGem.gold_text = SceneKit.Label("Gold", goldIcon.transform);
 		showDamageGoldGem.gem_text = SceneKit.Label("Gems", gemIcon.transform);
 		showDamageGoldGem.tapDamage_text = SceneKit.Label("TapDamage", hud.transform);
@@ -202,39 +202,38 @@ public static class EagleBattleScene {
 		teamController.team_15_Lion = members[14];
 
 		// ---- reward flights: marks, bounds and coin templates
-		SceneKit.Place(marks, 0f, 0f);
-		spawnReward.Obj_velocity_start = Mark("VelocityStart", marks.transform, 0f, 0f);
-		spawnReward.Obj_velocity_end = Mark("VelocityEnd", marks.transform, 10f, 0f);
-		spawnReward.gold_particle_effect_pos = Mark("GoldEffectPos", marks.transform, -3f, 8f);
-		spawnReward.gem_particle_effect_pos = Mark("GemEffectPos", marks.transform, 3f, 8f);
-		spawnReward.QuestClearEffect_pos = Mark("QuestClearEffectPos", marks.transform, 0f, 6f);
-		spawnReward.Kill_boundMinX = Mark("KillMinX", marks.transform, -2f, 2f);
-		spawnReward.Kill_boundMaxX = Mark("KillMaxX", marks.transform, 2f, 2f);
-		spawnReward.Kill_boundMinY = Mark("KillMinY", marks.transform, 0f, 2f);
-		spawnReward.Kill_boundMaxY = Mark("KillMaxY", marks.transform, 0f, 4f);
-		spawnReward.SpawnKill_boundMinX = Mark("SpawnKillMinX", marks.transform, -1f, 0f);
-		spawnReward.SpawnKill_boundMaxX = Mark("SpawnKillMaxX", marks.transform, 1f, 0f);
-		spawnReward.SpawnKill_boundMinY = Mark("SpawnKillMinY", marks.transform, 0f, 0f);
-		spawnReward.SpawnKill_boundMaxY = Mark("SpawnKillMaxY", marks.transform, 0f, 2f);
-		spawnReward.Quest_boundMinX = Mark("QuestMinX", marks.transform, -2f, 4f);
-		spawnReward.Quest_boundMaxX = Mark("QuestMaxX", marks.transform, 2f, 4f);
-		spawnReward.Quest_boundMinY = Mark("QuestMinY", marks.transform, 0f, 4f);
-		spawnReward.Quest_boundMaxY = Mark("QuestMaxY", marks.transform, 0f, 6f);
-		spawnReward.Achievement_boundMinX = Mark("AchievementMinX", marks.transform, -2f, 2f);
-		spawnReward.Achievement_boundMaxX = Mark("AchievementMaxX", marks.transform, 2f, 2f);
-		spawnReward.Achievement_boundMinY = Mark("AchievementMinY", marks.transform, 0f, 2f);
-		spawnReward.Achievement_boundMaxY = Mark("AchievementMaxY", marks.transform, 0f, 5f);
-		spawnReward.SpawnVideoGoldMark = Mark("VideoGoldMark", marks.transform, 4f, 4f);
-		spawnReward.SpawnVideoGemMark = Mark("VideoGemMark", marks.transform, 4f, 4f);
-		spawnReward.Video_boundMinX = Mark("VideoMinX", marks.transform, 2f, 3f);
-		spawnReward.Video_boundMaxX = Mark("VideoMaxX", marks.transform, 5f, 3f);
-		spawnReward.Video_boundMinY = Mark("VideoMinY", marks.transform, 0f, 3f);
-		spawnReward.Video_boundMaxY = Mark("VideoMaxY", marks.transform, 0f, 6f);
-		spawnReward.CollectGoldMark = Mark("CollectGoldMark", marks.transform, -4f, 4f);
-		spawnReward.CollectGold_boundMinX = Mark("CollectGoldMinX", marks.transform, -5f, 3f);
-		spawnReward.CollectGold_boundMaxX = Mark("CollectGoldMaxX", marks.transform, -2f, 3f);
-		spawnReward.CollectGold_boundMinY = Mark("CollectGoldMinY", marks.transform, 0f, 3f);
-		spawnReward.CollectGold_boundMaxY = Mark("CollectGoldMaxY", marks.transform, 0f, 6f);
+		spawnReward.Obj_velocity_start = SceneKit.Mark("VelocityStart", marks.transform, 0f, 0f);
+		spawnReward.Obj_velocity_end = SceneKit.Mark("VelocityEnd", marks.transform, 10f, 0f);
+		spawnReward.gold_particle_effect_pos = SceneKit.Mark("GoldEffectPos", marks.transform, -3f, 8f);
+		spawnReward.gem_particle_effect_pos = SceneKit.Mark("GemEffectPos", marks.transform, 3f, 8f);
+		spawnReward.QuestClearEffect_pos = SceneKit.Mark("QuestClearEffectPos", marks.transform, 0f, 6f);
+		spawnReward.Kill_boundMinX = SceneKit.Mark("KillMinX", marks.transform, -2f, 2f);
+		spawnReward.Kill_boundMaxX = SceneKit.Mark("KillMaxX", marks.transform, 2f, 2f);
+		spawnReward.Kill_boundMinY = SceneKit.Mark("KillMinY", marks.transform, 0f, 2f);
+		spawnReward.Kill_boundMaxY = SceneKit.Mark("KillMaxY", marks.transform, 0f, 4f);
+		spawnReward.SpawnKill_boundMinX = SceneKit.Mark("SpawnKillMinX", marks.transform, -1f, 0f);
+		spawnReward.SpawnKill_boundMaxX = SceneKit.Mark("SpawnKillMaxX", marks.transform, 1f, 0f);
+		spawnReward.SpawnKill_boundMinY = SceneKit.Mark("SpawnKillMinY", marks.transform, 0f, 0f);
+		spawnReward.SpawnKill_boundMaxY = SceneKit.Mark("SpawnKillMaxY", marks.transform, 0f, 2f);
+		spawnReward.Quest_boundMinX = SceneKit.Mark("QuestMinX", marks.transform, -2f, 4f);
+		spawnReward.Quest_boundMaxX = SceneKit.Mark("QuestMaxX", marks.transform, 2f, 4f);
+		spawnReward.Quest_boundMinY = SceneKit.Mark("QuestMinY", marks.transform, 0f, 4f);
+		spawnReward.Quest_boundMaxY = SceneKit.Mark("QuestMaxY", marks.transform, 0f, 6f);
+		spawnReward.Achievement_boundMinX = SceneKit.Mark("AchievementMinX", marks.transform, -2f, 2f);
+		spawnReward.Achievement_boundMaxX = SceneKit.Mark("AchievementMaxX", marks.transform, 2f, 2f);
+		spawnReward.Achievement_boundMinY = SceneKit.Mark("AchievementMinY", marks.transform, 0f, 2f);
+		spawnReward.Achievement_boundMaxY = SceneKit.Mark("AchievementMaxY", marks.transform, 0f, 5f);
+		spawnReward.SpawnVideoGoldMark = SceneKit.Mark("VideoGoldMark", marks.transform, 4f, 4f);
+		spawnReward.SpawnVideoGemMark = SceneKit.Mark("VideoGemMark", marks.transform, 4f, 4f);
+		spawnReward.Video_boundMinX = SceneKit.Mark("VideoMinX", marks.transform, 2f, 3f);
+		spawnReward.Video_boundMaxX = SceneKit.Mark("VideoMaxX", marks.transform, 5f, 3f);
+		spawnReward.Video_boundMinY = SceneKit.Mark("VideoMinY", marks.transform, 0f, 3f);
+		spawnReward.Video_boundMaxY = SceneKit.Mark("VideoMaxY", marks.transform, 0f, 6f);
+		spawnReward.CollectGoldMark = SceneKit.Mark("CollectGoldMark", marks.transform, -4f, 4f);
+		spawnReward.CollectGold_boundMinX = SceneKit.Mark("CollectGoldMinX", marks.transform, -5f, 3f);
+		spawnReward.CollectGold_boundMaxX = SceneKit.Mark("CollectGoldMaxX", marks.transform, -2f, 3f);
+		spawnReward.CollectGold_boundMinY = SceneKit.Mark("CollectGoldMinY", marks.transform, 0f, 3f);
+		spawnReward.CollectGold_boundMaxY = SceneKit.Mark("CollectGoldMaxY", marks.transform, 0f, 6f);
 		spawnReward.OpenChestRef = SceneKit.Make("OpenChestRef", ui).AddComponent<RectTransform>();
 		spawnReward.clickEffect = SceneKit.Make("ClickEffect", prefabs.transform);
 		spawnReward.soundSpawnGold = SceneKit.Clip();
@@ -254,7 +253,7 @@ public static class EagleBattleScene {
 		spawnReward.gold_3_collectGold = coin("GoldCollect", "CollectGold_Move", false);
 
 		// ---- quest panel
-		GameObject questPanel = SceneKit.Place(SceneKit.Make("Quest", ui), 0f, 6f);
+		GameObject questPanel = SceneKit.Mark("Quest", ui, 0f, 6f);
 		EagleBattle_QuestController_Label quest = questPanel.AddComponent<EagleBattle_QuestController_Label>();
 		quest.questNumber_text = SceneKit.Label("QuestNumber", questPanel.transform);
 		quest.description_text = SceneKit.Label("Description", questPanel.transform);
@@ -405,10 +404,10 @@ public static class EagleBattleScene {
 		// ---- extra buttons: video reward and idle gold
 		GameObject extras = SceneKit.Make("ExtraButtons", ui);
 		EagleBattle_ExtraButtonController extra = extras.AddComponent<EagleBattle_ExtraButtonController>();
-		GameObject videoShown = Mark("VideoButtonPlace", extras.transform, 5f, 2f);
-		GameObject videoHidden = Mark("VideoButtonHidden", extras.transform, 9f, 2f);
-		GameObject collectShown = Mark("CollectButtonPlace", extras.transform, -5f, 2f);
-		GameObject collectHidden = Mark("CollectButtonHidden", extras.transform, -9f, 2f);
+		GameObject videoShown = SceneKit.Mark("VideoButtonPlace", extras.transform, 5f, 2f);
+		GameObject videoHidden = SceneKit.Mark("VideoButtonHidden", extras.transform, 9f, 2f);
+		GameObject collectShown = SceneKit.Mark("CollectButtonPlace", extras.transform, -5f, 2f);
+		GameObject collectHidden = SceneKit.Mark("CollectButtonHidden", extras.transform, -9f, 2f);
 		extra.videoReward = SlidingButton("VideoButton", extras.transform, "FREE GIFT", videoShown, videoHidden);
 		extra.collectGold = SlidingButton("CollectGoldButton", extras.transform, "COLLECT GOLD", collectShown, collectHidden);
 		extra.gameCalculator = gameCalculator;
@@ -417,8 +416,8 @@ public static class EagleBattleScene {
 		GameObject videoLabelObject = SceneKit.Make("VideoReward", windowVideo.transform);
 		EagleBattle_VideoRewardController_Label videoLabel = videoLabelObject.AddComponent<EagleBattle_VideoRewardController_Label>();
 		EagleBattle_ExtraButtonMove videoMove = videoLabelObject.AddComponent<EagleBattle_ExtraButtonMove>();
-		videoMove.targetMove = Mark("PanelPlace", windowVideo.transform, 0f, 3f);
-		videoMove.targetHide = Mark("PanelHidden", windowVideo.transform, 0f, 12f);
+		videoMove.targetMove = SceneKit.Mark("PanelPlace", windowVideo.transform, 0f, 3f);
+		videoMove.targetHide = SceneKit.Mark("PanelHidden", windowVideo.transform, 0f, 12f);
 		videoMove.speed = 8f;
 		videoLabel.description_text = SceneKit.Label("Description", videoLabelObject.transform);
 		videoLabel.gemReward_text = SceneKit.Label("GemReward", videoLabelObject.transform);
@@ -502,10 +501,6 @@ public static class EagleBattleScene {
 
 	static GameObject Root(string name){
 		return SceneKit.Make(name, null, false);
-	}
-
-	static GameObject Mark(string name, Transform parent, float x, float y){
-		return SceneKit.Place(SceneKit.Make(name, parent), x, y);
 	}
 
 	/// <summary>An inactive template the code clones and shows.</summary>
@@ -775,7 +770,7 @@ public static class EagleBattleScene {
 		label.Ultimate_text.transform.GetChild(0).GetComponent<Text>().text = "COMPLETE";
 		label.Claim_button = LabelButton("ClaimButton", go.transform);
 		label.Claim_button.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "CLAIM";
-		label.Gem_acheivement_pos = SceneKit.Place(SceneKit.Make("GemPos", go.transform), 0f, 3f);
+		label.Gem_acheivement_pos = SceneKit.Mark("GemPos", go.transform, 0f, 3f);
 		label.Foreground_claim = SceneKit.Art();
 		label.Foreground_notClaim = SceneKit.Art();
 		label.Label_base_normal = SceneKit.Art();

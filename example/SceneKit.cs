@@ -30,7 +30,9 @@ public static class SceneKit {
 		return new Sprite();
 	}
 
-	public static GameObject Place(GameObject go, float x, float y){
+	/// <summary>An object made at (x, y).</summary>
+	public static GameObject Mark(string name, Transform parent, float x, float y){
+		GameObject go = Make(name, parent);
 		go.transform.position = new Vector3(x, y, 0f);
 		return go;
 	}
