@@ -169,7 +169,9 @@ public class EagleBattle_EagleRewardMove : MonoBehaviour {
 						);
 					}
 
-					// Destroying here ends the flight, so credit and effects fire once per coin.
+					// Destroy waits for the frame's end, so the flight stops here: a second fixed step
+					// in the same frame credits nothing again.
+					isMove = false;
 					Destroy (gameObject);
 				}
 			}

@@ -260,6 +260,7 @@ public class EagleBattle_EnemyController : MonoBehaviour
 			// is removed.
 			Destroy(nowEnemyPrefab, 0.2f);
 			nowEnemyPrefab.AddComponent<EagleBattle_EnemyDieFalling>();
+			nowEnemyPrefab = null;
 			Respawn();
 		}
 	}
@@ -269,6 +270,7 @@ public class EagleBattle_EnemyController : MonoBehaviour
 		yield return new WaitForSeconds(time);
 		Destroy(nowEnemyPrefab, 0.2f);
 		nowEnemyPrefab.AddComponent<EagleBattle_EnemyDieFalling>();
+		nowEnemyPrefab = null;
 		Respawn();
 	}
 	
