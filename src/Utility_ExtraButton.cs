@@ -55,8 +55,8 @@ public class Utility_ExtraButton : MonoBehaviour
 			}
 			StaticStatus_Game.collectGoldNumber = num;
 			PlayerPrefs.SetInt("collectGoldNumber", num);
-			// Resetting the date here drops leftover minutes under 20 since the last check.
-			PlayerPrefs.SetString("collectGoldDate", DateTime.Now.ToString());
+			// The date moves on by the whole blocks counted, so leftover minutes under 20 carry over.
+			PlayerPrefs.SetString("collectGoldDate", Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate")).AddMinutes((int) a/20*20).ToString());
 		}
 	}
 

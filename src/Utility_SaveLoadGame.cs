@@ -152,10 +152,13 @@ public class Utility_SaveLoadGame : MonoBehaviour {
 		
 		data.quest_isBigBoss = StaticStatus_Quest.NowQuest.isBigBoss;
 		
-		// Both cooldown flags and timers are written in one Serialize call; an exception here
-		// leaves the stream open.
-		bf.Serialize(fs, data);
-		fs.Close();
+		// Both cooldown flags and timers are written in one Serialize call; the stream is closed
+		// even if it throws.
+		try {
+			bf.Serialize(fs, data);
+		} finally {
+			fs.Close();
+		}
 	}
 	
 	/// <summary>
@@ -170,10 +173,14 @@ public class Utility_SaveLoadGame : MonoBehaviour {
 			bf.Binder = new SaveDataBinder();
 			FileStream fs = File.Open(Application.persistentDataPath + "/EagleSave.dat", FileMode.Open);
 			
-			// A type rejected by the binder raises SerializationException here, and the stream is
-			// not closed.
-			SaveStatus_EagleGame data = (SaveStatus_EagleGame)bf.Deserialize(fs);
-			fs.Close();
+			// A type rejected by the binder raises SerializationException here; the stream is
+			// closed all the same.
+			SaveStatus_EagleGame data;
+			try {
+				data = (SaveStatus_EagleGame)bf.Deserialize(fs);
+			} finally {
+				fs.Close();
+			}
 		
 			// Restores values only; derived results are not recalculated here, so
 			// CalculateAllResult has to run afterwards to update them.
