@@ -26,6 +26,7 @@ public class EagleBattle_BulletAttack : MonoBehaviour {
 				}
 				
 				Destroy(Instantiate(hitEffect, transform.position, hitEffect.transform.rotation), 1.3f);
+				colEnemy = null; // a second fixed step before the frame's destroy hits nothing
 				Destroy(gameObject); // remove this
 			}
 		}
