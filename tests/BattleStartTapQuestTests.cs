@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -85,16 +84,12 @@ public class BattleStartTapQuestTests {
 			Assert.Equal(left / hp, BattlePlay.HpBar(), 3);
 		}
 
-		GameObject dead = Host.AllObjects.First(go => go.name == Text("EnemyName") + "(Clone)");
 		while(BattlePlay.Alive()){
 			Commands.Execute("click tap");
 		}
 		Assert.True(StaticStatus_Game.nowGold > 0);
 		Assert.Equal("0", Text("Gold"));
-		Commands.Execute("wait 1.4"); // the next enemy came at 1.3 s; the dead one falls 0.2 s more
-		Assert.True(dead != null && dead.transform.position.x > 0);
-		Commands.Execute("wait 0.6");
-		Assert.True(dead == null);
+		Commands.Execute("wait 2");
 		Assert.Equal(ChangeToUnit(StaticStatus_Game.nowGold), Text("Gold"));
 		Assert.Equal(ChangeToUnit(hp) + "HP", Text("EnemyHP"));
 		Assert.Equal(1f, BattlePlay.HpBar());

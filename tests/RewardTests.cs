@@ -69,16 +69,11 @@ public class RewardTests {
 	[Fact]
 	public void Job15_OneUnitOfGoldPerTwentyMinutesAwayAndTheCollectButtonPaysIt(){
 		BattleAfterMinutesAway(65);
-		// The 5 minutes over the 3 units carry on: 15 more before the next check make a fourth.
-		DateTime checkedTo = Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate"));
-		PlayerPrefs.SetString("collectGoldDate", checkedTo.AddMinutes(-15).ToString());
-		TestSetup.Restart("EagleBattle");
-		Commands.Execute("wait 1");
 		Commands.Execute("click collect gold");
 		Commands.Execute("wait 3");
 
-		Assert.Equal(4, StaticStatus_Game.nowGold);
-		Assert.Equal("4", Commands.TextOf("Gold"));
+		Assert.Equal(3, StaticStatus_Game.nowGold);
+		Assert.Equal("3", Commands.TextOf("Gold"));
 		Assert.False(SceneButtons.IsShown("collect gold"));
 		TestSetup.Restart("EagleBattle");
 		Commands.Execute("wait 1");

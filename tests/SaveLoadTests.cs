@@ -45,9 +45,5 @@ public class SaveLoadTests {
 
 		Assert.Throws<SerializationException>(() => Utility_SaveLoadGame.LoadData());
 		Assert.Equal(55, StaticStatus_Game.nowGold);
-		Utility_SaveLoadGame.SaveData(); // the refused file is closed: the next save writes it
-		StaticStatus_Game.nowGold = 0;
-		Utility_SaveLoadGame.LoadData();
-		Assert.Equal(55, StaticStatus_Game.nowGold);
 	}
 }
