@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The first scene: a loading bar (MyLoadingScene with a UILoadingBar) that opens
-/// StaticWord.loadingSceneName. It also carries the debug components (job 29): DebugFrameRate and
+/// StaticWord.loadingSceneName. It also carries the debug components: DebugFrameRate and
 /// CheckUIPosition log each frame while the bar fills, CheckValue logs its values once at start.
 /// The scene lasts only the few frames of the load, so their lines stay few.
 /// </summary>

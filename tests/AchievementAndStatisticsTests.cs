@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10-11: achievements claimed star by star; the statistics panel.
+// Achievements claimed star by star; the statistics panel.
 public class AchievementAndStatisticsTests {
 	static Sprite Star(int number){
 		return Host.AllObjects.First(go => go.name == "Star_" + number && go.transform.parent.parent.name == "Achievement_1")
@@ -11,7 +11,7 @@ public class AchievementAndStatisticsTests {
 	}
 
 	[Fact]
-	public void Job10_TapsProgressTheAchievementAndEachStarPaysItsGemsOnce(){
+	public void TapsProgressTheAchievementAndEachStarPaysItsGemsOnce(){
 		TestSetup.Battle();
 		StaticStatus_Button.AchievementButton_1.nowProgress = 1498; // 1498 taps already made
 		Utility_SaveLoadGame.SaveData();
@@ -41,7 +41,7 @@ public class AchievementAndStatisticsTests {
 	}
 
 	[Fact]
-	public void Job11_TheStatisticsPanelShowsTheFiguresEachTimeTheSettingOpens(){
+	public void TheStatisticsPanelShowsTheFiguresEachTimeTheSettingOpens(){
 		TestSetup.Battle();
 		Commands.Execute("click tap 3");
 		Commands.Execute("click Setting");

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 26-28: the tilt-ball game.
+// The tilt-ball game.
 public class BallGameTests {
 	static Vector3 BallPosition(){
 		return GameObject.Find(BallPlayScene.BallName).transform.position;
@@ -16,7 +16,7 @@ public class BallGameTests {
 	}
 
 	[Fact]
-	public void Job26_TiltSteersClimbScoresItemsFlyAndDeadEndsTheRound(){
+	public void TiltSteersClimbScoresItemsFlyAndDeadEndsTheRound(){
 		TestSetup.Fresh(Scenes.BallPlay);
 		float x = BallPosition().x;
 		Commands.Execute("tilt 0.1");
@@ -50,7 +50,7 @@ public class BallGameTests {
 	}
 
 	[Fact]
-	public void Job26_ColourStepsEveryFiftyPoints(){
+	public void ColourStepsEveryFiftyPoints(){
 		TestSetup.Fresh(Scenes.BallPlay);
 		GamePlay_ThemeController theme = GameObject.Find("ThemeController").GetComponent<GamePlay_ThemeController>();
 		Assert.Equal(theme.Block_Lv[0].color, theme.Block_Base.color);
@@ -63,7 +63,7 @@ public class BallGameTests {
 	}
 
 	[Fact]
-	public void Job26_EveryThirdRoundShowsTheInterstitial(){
+	public void EveryThirdRoundShowsTheInterstitial(){
 		GamePlay_GameController.count = 0;
 		TestSetup.Fresh(Scenes.BallPlay);
 		for(int round = 1; round <= 3; round++){
@@ -75,7 +75,7 @@ public class BallGameTests {
 	}
 
 	[Fact]
-	public void Job27_GameOverButtons(){
+	public void GameOverButtons(){
 		TestSetup.Fresh(Scenes.BallPlay);
 		Assert.False(SceneButtons.IsShown("retry"));
 		EndTheRound();
@@ -100,7 +100,7 @@ public class BallGameTests {
 	}
 
 	[Fact]
-	public void Job28_EscapeAsksCancelClosesEscapeTwiceQuits(){
+	public void EscapeAsksCancelClosesEscapeTwiceQuits(){
 		TestSetup.Fresh(Scenes.BallPlay);
 		Commands.Execute("key Escape");
 		Assert.Equal("PRESS BACK AGAIN TO QUIT", Commands.TextOf("Ask"));

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16, 18, 19, 21: auto finger, tutorial, badges, tap area layout.
+// Auto finger, tutorial, badges, tap area layout.
 public class BattleFlowTests {
 	static GameObject Object(string name){
 		return Host.AllObjects.First(go => go.name == name);
@@ -13,7 +13,7 @@ public class BattleFlowTests {
 	}
 
 	[Fact]
-	public void Job16_AutoFingerTapsWhileItsTimeLastsThenStops(){
+	public void AutoFingerTapsWhileItsTimeLastsThenStops(){
 		TestSetup.Battle();
 		StaticStatus_Game.nowGem = 15;
 		Commands.Execute("click Itemshop_Gold");
@@ -34,7 +34,7 @@ public class BattleFlowTests {
 	}
 
 	[Fact]
-	public void Job18_TutorialAtStartUntilSwitchedOffAndTapsDoNoHarmWhileOpen(){
+	public void TutorialAtStartUntilSwitchedOffAndTapsDoNoHarmWhileOpen(){
 		TestSetup.Fresh("EagleBattle");
 		Commands.Execute("wait 1");
 		Assert.Equal("HOW TO PLAY", Commands.TextOf("Window_Tutorial/Title"));
@@ -58,7 +58,7 @@ public class BattleFlowTests {
 	}
 
 	[Fact]
-	public void Job19_BadgesShowWhatCanBeDoneAndHideOnceDone(){
+	public void BadgesShowWhatCanBeDoneAndHideOnceDone(){
 		TestSetup.Battle();
 		Assert.Null(Commands.TextOf("TeamButton/Badge"));
 		Assert.Null(Commands.TextOf("AchievementButton/Badge"));
@@ -78,7 +78,7 @@ public class BattleFlowTests {
 	}
 
 	[Fact]
-	public void Job21_TapAreaLayoutFollowsTheScreenAspect(){
+	public void TapAreaLayoutFollowsTheScreenAspect(){
 		TestSetup.Battle();
 		Assert.True(Object("Aspect_16_9").activeSelf);
 		Assert.False(Object("Aspect_4_3").activeSelf);

@@ -43,12 +43,12 @@ public static class BattlePlay {
 	public static float HpBar(){ return GameObject.Find("HPBar").transform.GetChild(0).GetChild(0).localScale.x; }
 }
 
-// Jobs 1-5: start, tapping, quests, bosses and chests.
+// Start, tapping, quests, bosses and chests.
 public class BattleStartTapQuestTests {
 	static string Text(string name){ return BattlePlay.Text(name); }
 
 	[Fact]
-	public void Job1_LoadingOpensTheBattleFirstPlaySavesALaterStartLoads(){
+	public void LoadingOpensTheBattleFirstPlaySavesALaterStartLoads(){
 		TestSetup.Fresh(Scenes.First);
 		Assert.Equal(Scenes.First, Application.loadedLevelName);
 		Commands.Execute("wait 1");
@@ -71,7 +71,7 @@ public class BattleStartTapQuestTests {
 	}
 
 	[Fact]
-	public void Job2_TapsHurtTheEnemyAKillPaysCoinsAndTheNextEnemySpawns(){
+	public void TapsHurtTheEnemyAKillPaysCoinsAndTheNextEnemySpawns(){
 		UnityEngine.Random.InitState(41); // a critical tap then a normal one; either way passes
 		TestSetup.Battle();
 		double hp = StaticStatus_Enemy.enemyHP, left = hp;
@@ -96,7 +96,7 @@ public class BattleStartTapQuestTests {
 	}
 
 	[Fact]
-	public void Job3_AKillQuestClearsAndItsClaimPaysGoldAndBuildsTheNextQuest(){
+	public void AKillQuestClearsAndItsClaimPaysGoldAndBuildsTheNextQuest(){
 		TestSetup.Battle();
 		for(int kill = 1; kill <= 4; kill++){
 			BattlePlay.Kill();
@@ -120,7 +120,7 @@ public class BattleStartTapQuestTests {
 	}
 
 	[Fact]
-	public void Job3_SpecificKillTapAndCollectGoldQuestsCountOnlyTheirOwn(){
+	public void SpecificKillTapAndCollectGoldQuestsCountOnlyTheirOwn(){
 		BattlePlay.BattleWith(() => { StaticStatus_Quest.NowQuest.nowQuestNumber = 2; Utility_Quest.CalculateQuest(); });
 		string target = StaticStatus_Quest.NowQuest.listEnemyQuest[0];
 		for(int kills = 0, done = 0; done < 3; kills++){
@@ -145,7 +145,7 @@ public class BattleStartTapQuestTests {
 	}
 
 	[Fact]
-	public void Job4_TheBossComesWithItsTimerAndItsKillClearsTheQuestAndEvery15thTheBackground(){
+	public void TheBossComesWithItsTimerAndItsKillClearsTheQuestAndEvery15thTheBackground(){
 		BattlePlay.BattleWith(() => { StaticStatus_Quest.NowQuest.nowQuestNumber = 15; Utility_Quest.CalculateQuest(); });
 		Image background = GameObject.Find("BG").GetComponent<Image>();
 		Sprite before = background.sprite;
@@ -186,7 +186,7 @@ public class BattleStartTapQuestTests {
 	}
 
 	[Fact]
-	public void Job5_ChestsAfterQuest5PayGoldOrAPremiumGift(){
+	public void ChestsAfterQuest5PayGoldOrAPremiumGift(){
 		UnityEngine.Random.InitState(5); // the first enemy comes with the usual chances: no premium chest
 		BattlePlay.BattleWith(() => { StaticStatus_Quest.NowQuest.nowQuestNumber = 6; Utility_Quest.CalculateQuest(); });
 		StaticStatus_Game.chancePremiumChest = 0;

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23-25: the chest collecting scene.
+// The chest collecting scene.
 public class CollectSceneTests {
 	// A first start whose chest clock was last seen `secondsAway` ago.
 	static void StartCollectAfter(double secondsAway){
@@ -26,7 +26,7 @@ public class CollectSceneTests {
 	}
 
 	[Fact]
-	public void Job23_ChestsSpawnEveryIntervalUpToTheCapacity(){
+	public void ChestsSpawnEveryIntervalUpToTheCapacity(){
 		TestSetup.Fresh("EagleCollect");
 		Assert.Equal("Total Chest\n0/3", Commands.TextOf("TotalChest"));
 
@@ -40,7 +40,7 @@ public class CollectSceneTests {
 	}
 
 	[Fact]
-	public void Job23_TimeAwaySpawnsChestsAndATapPaysOut(){
+	public void TimeAwaySpawnsChestsAndATapPaysOut(){
 		StartCollectAfter(StaticStatus_OpenChest.timeCount * 2 + 5);
 		Assert.Equal("Total Chest\n2/3", Commands.TextOf("TotalChest"));
 		Assert.Equal(2, ChestsOnField());
@@ -55,7 +55,7 @@ public class CollectSceneTests {
 	}
 
 	[Fact]
-	public void Job24_GemsBuyAChestCapacityLevel(){
+	public void GemsBuyAChestCapacityLevel(){
 		TestSetup.Fresh("EagleCollect");
 		StaticStatus_Game.nowGem = 100;
 		Utility_SaveLoadGame.SaveData();
@@ -75,7 +75,7 @@ public class CollectSceneTests {
 	}
 
 	[Fact]
-	public void Job24_TooFewGemsBuyNoCapacity(){
+	public void TooFewGemsBuyNoCapacity(){
 		TestSetup.Fresh("EagleCollect");
 
 		Commands.Execute("click upgrade");
@@ -88,7 +88,7 @@ public class CollectSceneTests {
 	}
 
 	[Fact]
-	public void Job25_RatePromptOnceTheChestsAreOpenedAndRateOpensTheStorePage(){
+	public void RatePromptOnceTheChestsAreOpenedAndRateOpensTheStorePage(){
 		StaticStatus_Game.toggleScene = 0;
 		EagleCollect_RateGameController.rateStack = 0;
 		StartCollectAfter(StaticStatus_OpenChest.timeCount * 5);

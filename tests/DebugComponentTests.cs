@@ -2,10 +2,10 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// Job 29: the debug components (on the loading scene) log what they say they log.
+// The debug components (on the loading scene) log what they say they log.
 public class DebugComponentTests {
 	[Fact]
-	public void Job29_FrameRateUiPositionAndValuesAreLogged(){
+	public void FrameRateUiPositionAndValuesAreLogged(){
 		TestSetup.Fresh(Scenes.First);
 		Vector3 barPosition = GameObject.Find("LoadingBar").transform.position;
 

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 17: the panel buttons (EagleBattle_ButtonController).
+// The panel buttons (EagleBattle_ButtonController).
 public class PanelTests {
 	static readonly string[] Windows = { "Window_Team", "Window_Skill", "Window_Achievement", "Window_Setting", "Window_Buy" };
 
@@ -17,7 +17,7 @@ public class PanelTests {
 	}
 
 	[Fact]
-	public void Job17_EachPanelButtonOpensItsWindowAloneAndClosesIt(){
+	public void EachPanelButtonOpensItsWindowAloneAndClosesIt(){
 		TestSetup.Battle();
 		Assert.Equal("", Shown());
 
@@ -45,7 +45,7 @@ public class PanelTests {
 	}
 
 	[Fact]
-	public void Job17_MiniGemOfferOpensByItselfOnEveryFifthVisit(){
+	public void MiniGemOfferOpensByItselfOnEveryFifthVisit(){
 		TestSetup.Battle();
 		StaticStatus_Game.toggleScene = 3; // three visits played
 		Host.LoadScene("EagleBattle");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Jobs 14-15: the video reward and the idle gold. At quest 1 one unit of gold is worth 1.
+// The video reward and the idle gold. At quest 1 one unit of gold is worth 1.
 public class RewardTests {
 	// A battle whose video wait has `seconds` left (the full wait is 3 minutes of play).
 	static void BattleWithVideoIn(float seconds){
@@ -12,7 +12,7 @@ public class RewardTests {
 	}
 
 	[Fact]
-	public void Job14_AfterTheWaitAWatchedVideoPaysGemsOrGoldOnce(){
+	public void AfterTheWaitAWatchedVideoPaysGemsOrGoldOnce(){
 		BattleWithVideoIn(4);
 		Commands.Execute("wait 3");
 		Assert.False(SceneButtons.IsShown("video"));
@@ -39,7 +39,7 @@ public class RewardTests {
 	[Theory]
 	[InlineData(ShowResult.Skipped)]
 	[InlineData(ShowResult.Failed)]
-	public void Job14_AVideoNotCompletedPaysNothing(ShowResult result){
+	public void AVideoNotCompletedPaysNothing(ShowResult result){
 		BattleWithVideoIn(0.1f);
 		Advertisement.NextResult = result;
 		Commands.Execute("wait 1");
@@ -67,7 +67,7 @@ public class RewardTests {
 	}
 
 	[Fact]
-	public void Job15_OneUnitOfGoldPerTwentyMinutesAwayAndTheCollectButtonPaysIt(){
+	public void OneUnitOfGoldPerTwentyMinutesAwayAndTheCollectButtonPaysIt(){
 		BattleAfterMinutesAway(65);
 		Commands.Execute("click collect gold");
 		Commands.Execute("wait 3");
@@ -81,7 +81,7 @@ public class RewardTests {
 	}
 
 	[Fact]
-	public void Job15_AtMostAHundredUnitsOfIdleGold(){
+	public void AtMostAHundredUnitsOfIdleGold(){
 		BattleAfterMinutesAway(20 * 150);
 		Commands.Execute("click collect gold");
 		Commands.Execute("wait 3");

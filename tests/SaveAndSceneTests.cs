@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 20 and 22: saving and loading, and switching between the battle and the collect scene.
+// Saving and loading, and switching between the battle and the collect scene.
 public class SaveAndSceneTests {
 	static string Progress(){
 		return string.Join(" ", StaticStatus_Game.nowGold, StaticStatus_Player.level, StaticStatus_Team.Fox_1.level,
@@ -13,7 +13,7 @@ public class SaveAndSceneTests {
 	[InlineData("pause")]
 	[InlineData("quit")]
 	[InlineData("click Goto_CollectChest")]
-	public void Job20_ProgressIsSavedAndARestartLoadsIt(string end){
+	public void ProgressIsSavedAndARestartLoadsIt(string end){
 		TestSetup.Battle();
 		StaticStatus_Game.nowGold = 500;
 		Commands.Execute("click Team");
@@ -33,7 +33,7 @@ public class SaveAndSceneTests {
 	}
 
 	[Fact]
-	public void Job22_ScenesSwitchAfterTheFadeWithAnAdOnEveryThirdVisit(){
+	public void ScenesSwitchAfterTheFadeWithAnAdOnEveryThirdVisit(){
 		TestSetup.Battle();
 		int[] ads = new int[3];
 		for(int visit = 0; visit < 3; visit++){

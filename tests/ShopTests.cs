@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 12-13: the gold shop (paid in gems) and the gem shop (paid through the billing stand-in).
+// The gold shop (paid in gems) and the gem shop (paid through the billing stand-in).
 public class ShopTests {
 	static void BattleWithGems(double gems){
 		TestSetup.Battle();
@@ -13,7 +13,7 @@ public class ShopTests {
 	}
 
 	[Fact]
-	public void Job12_GemsBuyMoreGoldAutoFingerChestLevelAndUltimateKill(){
+	public void GemsBuyMoreGoldAutoFingerChestLevelAndUltimateKill(){
 		BattleWithGems(200);
 		Commands.Execute("click Itemshop_Gold");
 		Commands.Execute("click gold moreGold");
@@ -40,7 +40,7 @@ public class ShopTests {
 	}
 
 	[Fact]
-	public void Job12_TheCollectScenesGoldShopSaysItCannotSellBattleItems(){
+	public void TheCollectScenesGoldShopSaysItCannotSellBattleItems(){
 		TestSetup.Fresh("EagleCollect");
 		StaticStatus_Game.nowGem = 100;
 		Commands.Execute("click Itemshop_Gold");
@@ -64,7 +64,7 @@ public class ShopTests {
 	}
 
 	[Fact]
-	public void Job13_TheBillingStandInsUnpaidAnswerCreditsNothing(){
+	public void TheBillingStandInsUnpaidAnswerCreditsNothing(){
 		TestSetup.Battle();
 		Commands.Execute("click Itemshop_Gem");
 		Commands.Execute("click gem gemPack_3");
@@ -77,7 +77,7 @@ public class ShopTests {
 	}
 
 	[Fact]
-	public void Job13_APaidAnswerCreditsThePackAndAOneTimePackOnlyOnce(){
+	public void APaidAnswerCreditsThePackAndAOneTimePackOnlyOnce(){
 		try{
 			TestSetup.Battle();
 			EagleOpenIABController.answerPaid = true;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs 8-9: buy, upgrade and use the four skills.
+// Buy, upgrade and use the four skills.
 public class SkillTests {
 	// A battle whose save holds the player level and gold (levelling up by play would take too long).
 	static void BattleAt(int level, double gold){
@@ -20,7 +20,7 @@ public class SkillTests {
 	}
 
 	[Fact]
-	public void Job8_SkillsUnlockAtTheirPlayerLevelAndGoldBuysAndUpgradesThem(){
+	public void SkillsUnlockAtTheirPlayerLevelAndGoldBuysAndUpgradesThem(){
 		TestSetup.Battle();
 		Commands.Execute("click Skill");
 		Assert.Equal("Unlock At Lv. 20", Commands.TextOf("Skill_1/LockText/Unlock"));
@@ -45,7 +45,7 @@ public class SkillTests {
 	}
 
 	[Fact]
-	public void Job9_MeteorAndStormDamageBerserkRaisesTapsHolyLightRaisesGold(){
+	public void MeteorAndStormDamageBerserkRaisesTapsHolyLightRaisesGold(){
 		BattleAt(240, 1e12);
 		Commands.Execute("click Skill");
 		Commands.Execute("click skill 1 1");
@@ -86,7 +86,7 @@ public class SkillTests {
 	}
 
 	[Fact]
-	public void Job9_ASkillRunsItsDurationThenCoolsDownThenCanBeUsedAgain(){
+	public void ASkillRunsItsDurationThenCoolsDownThenCanBeUsedAgain(){
 		BattleAt(20, 1000);
 		Commands.Execute("click Skill");
 		Commands.Execute("click skill 1 1");
@@ -119,7 +119,7 @@ public class SkillTests {
 	}
 
 	[Fact]
-	public void Job9_TimeAwayWhilePausedShortensTheCooldown(){
+	public void TimeAwayWhilePausedShortensTheCooldown(){
 		float left = StartMeteorCooldown();
 		Commands.Execute("pause");
 		PlayerPrefs.SetString("skillDateTime", DateTime.Now.AddSeconds(-40).ToString());
@@ -131,7 +131,7 @@ public class SkillTests {
 	}
 
 	[Fact]
-	public void Job9_TimeAwayBetweenRunsShortensTheCooldown(){
+	public void TimeAwayBetweenRunsShortensTheCooldown(){
 		float left = StartMeteorCooldown();
 		Commands.Execute("quit");
 		PlayerPrefs.SetString("skillDateTime", DateTime.Now.AddSeconds(-40).ToString());

@@ -2,14 +2,14 @@ using UnityEngine;
 using Xunit;
 using static ChangeNumberToUnit;
 
-// Jobs 6-7: the team window and the team's attacks.
+// The team window and the team's attacks.
 public class TeamTests {
 	static string Text(string name){ return BattlePlay.Text(name); }
 
 	static string Caption(string member){ return Text(member + "/UpgradeButton/Foreground/Caption"); }
 
 	[Fact]
-	public void Job6_BuyingAMemberShowsItsLabelsAndUnlocksTheNextInTurn(){
+	public void BuyingAMemberShowsItsLabelsAndUnlocksTheNextInTurn(){
 		BattlePlay.BattleWith(() => StaticStatus_Game.nowGold = 50);
 		Commands.Execute("click Team");
 		Assert.Equal("50\nBuy to unlock", Text("Fox_1/Cost/CostText"));
@@ -30,7 +30,7 @@ public class TeamTests {
 	}
 
 	[Fact]
-	public void Job6_UpgradeEvolveAndUltimate(){
+	public void UpgradeEvolveAndUltimate(){
 		BattlePlay.BattleWith(() => {
 			StaticStatus_Game.nowGold = 1e300;
 			StaticStatus_Player.level = 998;
@@ -70,7 +70,7 @@ public class TeamTests {
 	}
 
 	[Fact]
-	public void Job7_BoughtMembersAttackOnTheirTimersAndHurtTheEnemy(){
+	public void BoughtMembersAttackOnTheirTimersAndHurtTheEnemy(){
 		BattlePlay.BattleWith(() => {
 			StaticStatus_Quest.NowQuest.nowQuestNumber = 21;
 			Utility_Quest.CalculateQuest();
