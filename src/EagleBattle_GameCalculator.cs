@@ -109,22 +109,22 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		// after LoadData has restored that level.
 		CalculateOpenChest ();
 
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Player_0");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Fox_1");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Boar_2");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Wolf_3");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Stag_1_4");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Duck_5");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Sparrow_6");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Goat_7");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Crow_8");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Crocodile_9");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Owl_10");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Bear_11");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Seagull_12");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Stag_2_13");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Rhino_14");
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Lion_15");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Player_0");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Fox_1");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Boar_2");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Wolf_3");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Stag_1_4");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Duck_5");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Sparrow_6");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Goat_7");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Crow_8");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Crocodile_9");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Owl_10");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Bear_11");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Seagull_12");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Stag_2_13");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Rhino_14");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Lion_15");
 		
 		Utility_Skill.CalculateStatusSkill ("Skill_1");
 		Utility_Skill.CalculateStatusSkill ("Skill_2");
@@ -186,67 +186,67 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
         StaticStatus_Game.nowGem = 0;
 
         StaticStatus_Player.level = 1;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Player_0");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Player_0");
 
         StaticStatus_Team.Fox_1.isActive = false;
         StaticStatus_Team.Fox_1.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Fox_1");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Fox_1");
 
         StaticStatus_Team.Boar_2.isActive = false;
         StaticStatus_Team.Boar_2.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Boar_2");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Boar_2");
 
         StaticStatus_Team.Wolf_3.isActive = false;
         StaticStatus_Team.Wolf_3.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Wolf_3");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Wolf_3");
 
         StaticStatus_Team.Stag_1_4.isActive = false;
         StaticStatus_Team.Stag_1_4.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Stag_1_4");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Stag_1_4");
 
         StaticStatus_Team.Duck_5.isActive = false;
         StaticStatus_Team.Duck_5.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Duck_5");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Duck_5");
 
         StaticStatus_Team.Sparrow_6.isActive = false;
         StaticStatus_Team.Sparrow_6.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Sparrow_6");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Sparrow_6");
 
         StaticStatus_Team.Goat_7.isActive = false;
         StaticStatus_Team.Goat_7.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Goat_7");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Goat_7");
 
         StaticStatus_Team.Crow_8.isActive = false;
         StaticStatus_Team.Crow_8.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Crow_8");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Crow_8");
 
         StaticStatus_Team.Crocodile_9.isActive = false;
         StaticStatus_Team.Crocodile_9.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Crocodile_9");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Crocodile_9");
 
         StaticStatus_Team.Owl_10.isActive = false;
         StaticStatus_Team.Owl_10.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Owl_10");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Owl_10");
 
         StaticStatus_Team.Bear_11.isActive = false;
         StaticStatus_Team.Bear_11.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Bear_11");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Bear_11");
 
         StaticStatus_Team.Seagull_12.isActive = false;
         StaticStatus_Team.Seagull_12.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Seagull_12");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Seagull_12");
 
         StaticStatus_Team.Stag_2_13.isActive = false;
         StaticStatus_Team.Stag_2_13.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Stag_2_13");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Stag_2_13");
 
         StaticStatus_Team.Rhino_14.isActive = false;
         StaticStatus_Team.Rhino_14.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Rhino_14");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Rhino_14");
 
         StaticStatus_Team.Lion_15.isActive = false;
         StaticStatus_Team.Lion_15.level = 0;
-        Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer("Lion_15");
+        Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer("Lion_15");
 
         StaticStatus_Button.SkillButton_1.isActive = false;
         Utility_Skill.CalculateStatusSkill("Skill_1");
@@ -317,73 +317,73 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		StaticStatus_Game.numShowGem = 5;
 
 		StaticStatus_Player.level = 1;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Player_0");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Player_0");
 
 		// chest effect T
 		StaticStatus_Enemy.isGemReward = false;
 
 		StaticStatus_Team.Fox_1.isActive = false;
 		StaticStatus_Team.Fox_1.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Fox_1");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Fox_1");
 
 		StaticStatus_Team.Boar_2.isActive = false;
 		StaticStatus_Team.Boar_2.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Boar_2");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Boar_2");
 
 		StaticStatus_Team.Wolf_3.isActive = false;
 		StaticStatus_Team.Wolf_3.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Wolf_3");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Wolf_3");
 
 		StaticStatus_Team.Stag_1_4.isActive = false;
 		StaticStatus_Team.Stag_1_4.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Stag_1_4");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Stag_1_4");
 
 		StaticStatus_Team.Duck_5.isActive = false;
 		StaticStatus_Team.Duck_5.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Duck_5");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Duck_5");
 
 
 		StaticStatus_Team.Sparrow_6.isActive = false;
 		StaticStatus_Team.Sparrow_6.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Sparrow_6");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Sparrow_6");
 
 		StaticStatus_Team.Goat_7.isActive = false;
 		StaticStatus_Team.Goat_7.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Goat_7");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Goat_7");
 
 
 		StaticStatus_Team.Crow_8.isActive = false;
 		StaticStatus_Team.Crow_8.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Crow_8");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Crow_8");
 
 		StaticStatus_Team.Crocodile_9.isActive = false;
 		StaticStatus_Team.Crocodile_9.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Crocodile_9");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Crocodile_9");
 
 		StaticStatus_Team.Owl_10.isActive = false;
 		StaticStatus_Team.Owl_10.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Owl_10");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Owl_10");
 
 
 		StaticStatus_Team.Bear_11.isActive = false;
 		StaticStatus_Team.Bear_11.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Bear_11");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Bear_11");
 
 		StaticStatus_Team.Seagull_12.isActive = false;
 		StaticStatus_Team.Seagull_12.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Seagull_12");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Seagull_12");
 
 		StaticStatus_Team.Stag_2_13.isActive = false;
 		StaticStatus_Team.Stag_2_13.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Stag_2_13");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Stag_2_13");
 
 		StaticStatus_Team.Rhino_14.isActive = false;
 		StaticStatus_Team.Rhino_14.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Rhino_14");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Rhino_14");
 
 		StaticStatus_Team.Lion_15.isActive = false;
 		StaticStatus_Team.Lion_15.level = 0;
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer ("Lion_15");
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer ("Lion_15");
 
 
         StaticStatus_Button.SkillButton_1.isActive = true;
@@ -518,7 +518,7 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 	public void SkillButton_Buy(string skillName) {
 		Utility_Skill.BuySkill (skillName);
 		
-		Utility_ResultDamageAndGold.CalcalateResultSkill ();
+		Utility_ResultDamageAndGold.CalculateResultSkill ();
 		
 		// The amount spent is the shown value times its count; for example, numShowGold 9 and
 		// valueShowGold 9 give 81. This relies on BuySkill having set both just before.
@@ -536,7 +536,7 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 	public void SkillButton_Upgrade(string skillName) {
 		Utility_Skill.UpgradeSkill (skillName);
 		
-		Utility_ResultDamageAndGold.CalcalateResultSkill ();
+		Utility_ResultDamageAndGold.CalculateResultSkill ();
 		
 		showDamageGoldGem.UseGold (StaticStatus_Game.numShowGold * StaticStatus_Game.valueShowGold);
 
@@ -608,7 +608,7 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		// state.
 		Utility_Achievement.ClaimRewardAchievement (achievementName);
 		
-		spawnRewardController.SpawnGemAchievemet (posReward);
+		spawnRewardController.SpawnGemAchievement (posReward);
 		
 		
 		SetAchievementButtonLabel(achievementName);
@@ -760,12 +760,12 @@ public class EagleBattle_GameCalculator : MonoBehaviour {
 		
 		// Status is recalculated after the upgrade so that the totals and the DPS achievement use
 		// the new level.
-		Utility_TeamAndPlayer.CalCulateStatusTeamAndPlayer (teamName);
+		Utility_TeamAndPlayer.CalculateStatusTeamAndPlayer (teamName);
 		Utility_ResultDamageAndGold.CalculateAllResult ();
 		
 		CheckAchievement ("achievement_7_reachEagleDPS");
 		
-		showDamageGoldGem.SetShowDamge ();
+		showDamageGoldGem.SetShowDamage ();
 
 		notificationController.CheckNotification ();
 	}

@@ -24,7 +24,7 @@ public class EagleBattle_ShowDamageGoldGem : MonoBehaviour {
 		showGold = StaticStatus_Game.nowGold;
 		showGem = StaticStatus_Game.nowGem;
 		SetShowGoldGem ();
-		SetShowDamge ();
+		SetShowDamage ();
 	}
 
 	public void UseGold(double gold){
@@ -50,7 +50,7 @@ public class EagleBattle_ShowDamageGoldGem : MonoBehaviour {
 	}
 
 	// Tap damage is what one tap deals, after the bonuses.
-	public void SetShowDamge(){
+	public void SetShowDamage(){
 		tapDamage_text.text = ChangeNumberToUnit.ChangeToUnit (StaticStatus_ResultDamageAndGold.resultDamage_Player);
 		teamDamage_text.text = ChangeNumberToUnit.ChangeToUnit (StaticStatus_Game.teamDamage);
 	}

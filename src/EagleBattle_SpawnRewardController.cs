@@ -248,7 +248,7 @@ public class EagleBattle_SpawnRewardController : MonoBehaviour
 	/// Spawns at the caller's world position rather than at a mark object. The Achievement bounds
 	/// set in SetSpawnData are not read here.
 	/// </summary>
-	public void SpawnGemAchievemet(Vector3 pos)
+	public void SpawnGemAchievement(Vector3 pos)
 	{	
 		AudioSource.PlayClipAtPoint(soundRewardClaim, transform.position);
 

@@ -79,7 +79,7 @@ public class EagleBattle_TeamButtonController_Label : MonoBehaviour
 
             evoleLevel = StaticStatus_Player.stepLevel;
             nowAtk = StaticStatus_Player.tapDamage;
-            nextAtk = StaticStatus_Player.nextTapDamge;
+            nextAtk = StaticStatus_Player.nextTapDamage;
             costUpgrade = StaticStatus_Player.costUpgrade;
 
             nameLabel = "Player";

@@ -26,7 +26,7 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 	public GameObject[] AllPos = new GameObject[15];
 
 	[Tooltip("Normal Variable")]
-	private double counTime;
+	private double countTime;
 	private bool isPauseGame;
 	
 
@@ -45,7 +45,7 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 
 		// Time already banked toward the next chest shortens the first countdown; e.g. timeCount
 		// 60 with 20 banked starts at 40.
-		counTime = StaticStatus_OpenChest.timeCount-StaticStatus_OpenChest.totalTimeOpenChest;
+		countTime = StaticStatus_OpenChest.timeCount-StaticStatus_OpenChest.totalTimeOpenChest;
 		StaticStatus_OpenChest.totalTimeOpenChest = 0;
 		
 		// Saved counts are respawned at random free slots each time the scene starts.
@@ -72,18 +72,18 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 	}
 
 	void CheckCountTimeSpawn(){
-		counTime -= Time.deltaTime;
+		countTime -= Time.deltaTime;
 
 		// Only one chest per elapsed interval; the interval is added, not reset, so overshoot
 		// carries over.
-		if(counTime < 0){
+		if(countTime < 0){
 			string whatChest = Utility_CollectOpenChest.RandomWhatChest();
 			if(whatChest == "PremiumChest"){
 				SpawnPremiumChest();
 			}else if(whatChest == "NormalChest"){
 				SpawnNormalChest();
 			}
-			counTime += StaticStatus_OpenChest.timeCount;
+			countTime += StaticStatus_OpenChest.timeCount;
 			// Saving the time here keeps offline catch-up from counting this interval again.
 			Utility_CollectOpenChest.SetDate();
 		}
@@ -95,7 +95,7 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 			isPauseGame = true;
 		}else if(isPauseGame){
 			// Time spent paused is taken off the countdown on resume.
-			counTime -= Utility_CollectOpenChest.SetDateAndPauseTime();
+			countTime -= Utility_CollectOpenChest.SetDateAndPauseTime();
 			isPauseGame = false;
 		}
 	}

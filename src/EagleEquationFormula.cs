@@ -781,7 +781,7 @@ public class EagleEquationFormula : MonoBehaviour
 	#region HPEnemy
 	public class EF_HPEnemy
 	{
-		public static double HPEmemy(int level)
+		public static double HPEnemy(int level)
 		{
 			int hardLevel = level/2+1;
 			double _return = 0;
@@ -1175,7 +1175,7 @@ public class EagleEquationFormula : MonoBehaviour
 		}
 		#endregion
 
-		#region FineN
+		#region FindN
 
 		public static double FindN(int level,int number)
 		{

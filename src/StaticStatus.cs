@@ -15,7 +15,7 @@ public class StaticStatus_Player : MonoBehaviour {
 	public static int stepLevel = 20;
 	//Player tap damage
 	public static double tapDamage=0;
-	public static double nextTapDamge = 0;
+	public static double nextTapDamage = 0;
 
 	//Player critical
 	public static double criticalDamage = 0;

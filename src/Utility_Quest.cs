@@ -212,7 +212,7 @@ public class Utility_Quest : MonoBehaviour {
 		// Add Game Data by Quest number.
 		StaticStatus_Game.nowGoldValue = EagleEquationFormula.EF_Gold.GoldValue (StaticStatus_Quest.NowQuest.nowQuestNumber);
 		StaticStatus_Game.nowGoldNumber = EagleEquationFormula.EF_Gold.GoldNumber (StaticStatus_Quest.NowQuest.nowQuestNumber);
-		StaticStatus_Enemy.enemyHP = EagleEquationFormula.EF_HPEnemy.HPEmemy (StaticStatus_Quest.NowQuest.nowQuestNumber);
+		StaticStatus_Enemy.enemyHP = EagleEquationFormula.EF_HPEnemy.HPEnemy (StaticStatus_Quest.NowQuest.nowQuestNumber);
 
 		// Result Calculation for Gold Bank
 		Utility_ResultDamageAndGold.CalculateResultGold ();
@@ -231,7 +231,7 @@ public class Utility_Quest : MonoBehaviour {
 		StaticStatus_Quest.NowQuest.isFightBoss = false;
 		StaticStatus_Game.nowGoldValue = EagleEquationFormula.EF_Gold.GoldValue (StaticStatus_Quest.NowQuest.nowQuestNumber);
 		StaticStatus_Game.nowGoldNumber = EagleEquationFormula.EF_Gold.GoldNumber (StaticStatus_Quest.NowQuest.nowQuestNumber);
-		StaticStatus_Enemy.enemyHP = EagleEquationFormula.EF_HPEnemy.HPEmemy (StaticStatus_Quest.NowQuest.nowQuestNumber);
+		StaticStatus_Enemy.enemyHP = EagleEquationFormula.EF_HPEnemy.HPEnemy (StaticStatus_Quest.NowQuest.nowQuestNumber);
 		
 		// Result Calculation for Gold Bank
 		Utility_ResultDamageAndGold.CalculateResultGold ();

@@ -124,7 +124,7 @@ public class Utility_ResultDamageAndGold : MonoBehaviour
 	/// Reads resultDamage_Player, resultGoldKill and resultGoldChest, so the player and gold
 	/// calculations must run before this one.
 	/// </summary>
-	public static void CalcalateResultSkill()
+	public static void CalculateResultSkill()
 	{	
 		//calculate dmg skill_1_2_3
 		float resultPrimalValueAbilitySkillButton_1 = ( StaticStatus_Button.SkillButton_1.nowAbility / 100f );
@@ -261,7 +261,7 @@ public class Utility_ResultDamageAndGold : MonoBehaviour
 		CalculateResultPlayer();
 		CalculateResultTeam();
 		CalculateResultGold();
-		CalcalateResultSkill();
+		CalculateResultSkill();
 		CalculateResultBoss();
 	}		
 }

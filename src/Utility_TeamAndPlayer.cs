@@ -218,7 +218,7 @@ public class Utility_TeamAndPlayer : MonoBehaviour
 
 	/// <summary>
 	/// Levels one unit and charges its current costUpgrade, without checking gold and without
-	/// recomputing stats; call CalCulateStatusTeamAndPlayer with the same name afterwards so cost
+	/// recomputing stats; call CalculateStatusTeamAndPlayer with the same name afterwards so cost
 	/// and attack follow the new level.
 	/// </summary>
 	public static void UpgradeTeamAndPlayer (string teamName)
@@ -228,7 +228,7 @@ public class Utility_TeamAndPlayer : MonoBehaviour
 		if (teamName == "Player_0") {
 
 			// The cost taken is the price computed for the previous level, since costUpgrade is
-			// only refreshed by CalCulateStatusTeamAndPlayer.
+			// only refreshed by CalculateStatusTeamAndPlayer.
 			StaticStatus_Player.level++;
 
 			StaticStatus_Game.nowGold -= StaticStatus_Player.costUpgrade;
@@ -458,18 +458,18 @@ public class Utility_TeamAndPlayer : MonoBehaviour
 	/// Refreshes one unit's ability, attack, attack one level up and next upgrade cost from its
 	/// current level; an unknown name changes nothing.
 	/// </summary>
-	public static void CalCulateStatusTeamAndPlayer (string teamName)
+	public static void CalculateStatusTeamAndPlayer (string teamName)
 	{
 		
 		if (teamName == "Player_0") {
 			
 			StaticStatus_Player.nowAbility = EagleEquationFormula.EF_Player.Ability (StaticStatus_Player.level);
 
-			// The player's attack is kept in tapDamage and nextTapDamge, not nowAtk and nextAtk as
+			// The player's attack is kept in tapDamage and nextTapDamage, not nowAtk and nextAtk as
 			// for teammates.
 			StaticStatus_Player.tapDamage = EagleEquationFormula.EF_Player.AttackDamage (StaticStatus_Player.level);
 			// Level plus one gives the preview value, so at level 4 this is AttackDamage(5).
-			StaticStatus_Player.nextTapDamge = EagleEquationFormula.EF_Player.AttackDamage (StaticStatus_Player.level + 1);
+			StaticStatus_Player.nextTapDamage = EagleEquationFormula.EF_Player.AttackDamage (StaticStatus_Player.level + 1);
 
 			// The cost is computed from the current level and becomes the price charged by the
 			// next UpgradeTeamAndPlayer call.
