@@ -52,19 +52,17 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 		int normalChest = PlayerPrefs.GetInt("collectOpenChestNormal");
 		for(int i=0;i<normalChest;i++){
 			int random = RandomIndex();
-			GameObject temp;
-			temp = (GameObject) Instantiate(NORMAL_OpenChest, AllPos[random].transform.position, NORMAL_OpenChest.transform.rotation);
-			temp.SetActive(true);
-			AllChest[random] = temp;
+			GameObject chest = (GameObject) Instantiate(NORMAL_OpenChest, AllPos[random].transform.position, NORMAL_OpenChest.transform.rotation);
+			chest.SetActive(true);
+			AllChest[random] = chest;
 		}
 
 		int premiumChest = PlayerPrefs.GetInt("collectOpenChestPremium");
 		for(int i=0;i<premiumChest;i++){
 			int random = RandomIndex();
-			GameObject temp;
-			temp = (GameObject) Instantiate(PREMIUM_OpenChest, AllPos[random].transform.position, PREMIUM_OpenChest.transform.rotation);
-			temp.SetActive(true);
-			AllChest[random] = temp;
+			GameObject chest = (GameObject) Instantiate(PREMIUM_OpenChest, AllPos[random].transform.position, PREMIUM_OpenChest.transform.rotation);
+			chest.SetActive(true);
+			AllChest[random] = chest;
 		}
 
 		totalOpenChest_Label.SetLabel();
@@ -108,10 +106,9 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 		bool canSpawn = CheckCanSpawn();
 		if(canSpawn){
 			int random = RandomIndex();
-			GameObject temp;
-			temp = (GameObject) Instantiate(NORMAL_OpenChest, AllPos[random].transform.position, NORMAL_OpenChest.transform.rotation);
-			temp.SetActive(true);
-			AllChest[random] = temp;
+			GameObject chest = (GameObject) Instantiate(NORMAL_OpenChest, AllPos[random].transform.position, NORMAL_OpenChest.transform.rotation);
+			chest.SetActive(true);
+			AllChest[random] = chest;
 			
 			int numChest = PlayerPrefs.GetInt("collectOpenChestNormal")+1;
 			PlayerPrefs.SetInt("collectOpenChestNormal", numChest);
@@ -128,10 +125,9 @@ public class EagleCollect_OpenChestCollectController : MonoBehaviour {
 		bool canSpawn = CheckCanSpawn();
 		if(canSpawn){
 			int random = RandomIndex();
-			GameObject temp;
-			temp = (GameObject) Instantiate(PREMIUM_OpenChest, AllPos[random].transform.position, PREMIUM_OpenChest.transform.rotation);
-			temp.SetActive(true);
-			AllChest[random] = temp;
+			GameObject chest = (GameObject) Instantiate(PREMIUM_OpenChest, AllPos[random].transform.position, PREMIUM_OpenChest.transform.rotation);
+			chest.SetActive(true);
+			AllChest[random] = chest;
 			
 			int numChest = PlayerPrefs.GetInt("collectOpenChestPremium")+1;
 			PlayerPrefs.SetInt("collectOpenChestPremium", numChest);

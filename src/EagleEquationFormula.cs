@@ -1112,7 +1112,7 @@ public class EagleEquationFormula : MonoBehaviour
 			// Rounds the level down to a multiple of stepLevel, so the curve branch only changes
 			// at step boundaries. Example: level 37 with step 10 gives 30. stepLevel must not be
 			// 0.
-			int t = (int) (1 * nowLevel/stepLevel) * stepLevel;
+			int t = nowLevel/stepLevel * stepLevel;
 			// Abilities with a maximum under 1000 grow linearly per completed step; larger ones
 			// follow a curve.
 			if(maxAbility < 1000)
@@ -1120,7 +1120,7 @@ public class EagleEquationFormula : MonoBehaviour
 				// Gain per completed step. Example: min 5, max 300, maxLevel 100, step 10 gives
 				// (295)/10 = 29.5 per step, so level 37 yields (int)(5 + 3*29.5) = 93.
 				float delta = (maxAbility - minAbility)/((float)maxLevel/(float)stepLevel);
-				_return = (int)(minAbility+(((int)nowLevel/stepLevel))*(delta));
+				_return = (int)(minAbility+((nowLevel/stepLevel))*(delta));
 			}
 			else
 			{
@@ -1218,10 +1218,10 @@ public class EagleEquationFormula : MonoBehaviour
 			if(maxAbility <1000)
 			{
 				float delta = (maxAbility - minAbility) / ((float)maxLevel / (float)nowLevel);
-				// (int)nowLevel / nowLevel is always 1, so the result is min +
+				// nowLevel / nowLevel is always 1, so the result is min +
 				// (max-min)*nowLevel/maxLevel. Example: min 100, max 300, level 10 of 20 gives
 				// 200.
-				_return = (int)(minAbility + ((int)nowLevel / nowLevel) * delta);
+				_return = (int)(minAbility + (nowLevel / nowLevel) * delta);
 			}
 			else
 			{
@@ -1248,7 +1248,7 @@ public class EagleEquationFormula : MonoBehaviour
 		{
 			// Plain exponential cost. Example: Skill_1 at level 2 is 127*1.075^2 ≈ 146.77, floored
 			// to 146 by the caller.
-			double _return = beginCost * UnityEngine.Mathf.Pow(offset,(float) level);
+			double _return = beginCost * UnityEngine.Mathf.Pow(offset,level);
 			return _return;
 		}
 		#endregion

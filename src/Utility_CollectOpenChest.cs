@@ -11,8 +11,7 @@ public class Utility_CollectOpenChest : MonoBehaviour {
 		if(chestType == "Normal"){
 			StaticStatus_Game.valueShowGold = StaticStatus_ResultDamageAndGold.resultGoldChest;
 			// Upper bound is exclusive, so this gives nowGoldNumber up to nowGoldNumber+2.
-			int temp = Random.Range(StaticStatus_Game.nowGoldNumber, StaticStatus_Game.nowGoldNumber+3);	//Random 3 Boss Before
-			StaticStatus_Game.numShowGold = temp;
+			StaticStatus_Game.numShowGold = Random.Range(StaticStatus_Game.nowGoldNumber, StaticStatus_Game.nowGoldNumber+3);	//Random 3 Boss Before
 			StaticStatus_Game.nowGold += StaticStatus_Game.valueShowGold*StaticStatus_Game.numShowGold;
 			whatReward = "gold";
 		}else if(chestType == "Premium"){
