@@ -9,127 +9,127 @@ public class ChangeNumberToUnit : MonoBehaviour {
 	/// </summary>
 	public static string ChangeToUnit(double num)
 	{
-		string b=string.Empty;
-		string a=num.ToString("0");
-		if(a.Length>=4)
+		string unitText=string.Empty;
+		string digits=num.ToString("0");
+		if(digits.Length>=4)
 		{
 			// The length mod 3 gives the number of digits before the point: 3, then 2, then 1.
-			if(a.Length %3 ==0)
+			if(digits.Length %3 ==0)
 			{
-				b = a.Substring(0, 3) + "." + a.Substring(3, 2);
+				unitText = digits.Substring(0, 3) + "." + digits.Substring(3, 2);
 			}
 			else
-			if (a.Length %3 == 2)
+			if (digits.Length %3 == 2)
 			{
-				b=a.Substring(0,2)+"."+a.Substring (2,2);
+				unitText=digits.Substring(0,2)+"."+digits.Substring (2,2);
 			}
 			else
-			if(a.Length %3 ==1)
+			if(digits.Length %3 ==1)
 			{
-				b=a.Substring(0,1)+"."+a.Substring(1,2);
+				unitText=digits.Substring(0,1)+"."+digits.Substring(1,2);
 			}			
 		}
 		// Past 93 digits there is no suffix left, so a fixed placeholder replaces the whole
 		// result.
-		if (a.Length > 93) {
-			b = "?????????";
+		if (digits.Length > 93) {
+			unitText = "?????????";
 		} else
-		if (a.Length> 90) {
-			b+="zz";
+		if (digits.Length> 90) {
+			unitText+="zz";
 		} else
-		if (a.Length> 87) {
-			b += "yy";
+		if (digits.Length> 87) {
+			unitText += "yy";
 		} else
-		if (a.Length> 84) {
-			b+="xx";
+		if (digits.Length> 84) {
+			unitText+="xx";
 		} else
-		if (a.Length> 81) {
-			b += "ww";
+		if (digits.Length> 81) {
+			unitText += "ww";
 		} else
-		if (a.Length> 78) {
-			b += "vv";
+		if (digits.Length> 78) {
+			unitText += "vv";
 		} else
-		if (a.Length> 75) {
-			b +="uu";
+		if (digits.Length> 75) {
+			unitText +="uu";
 		} else
-		if (a.Length> 72) {
-			b += "tt";
+		if (digits.Length> 72) {
+			unitText += "tt";
 		} else
-		if (a.Length> 69) {
-			b += "ss";
+		if (digits.Length> 69) {
+			unitText += "ss";
 		} else
-		if (a.Length> 66) {
-			b += "rr";
+		if (digits.Length> 66) {
+			unitText += "rr";
 		} else
-		if (a.Length> 63) {
-			b += "qq";
+		if (digits.Length> 63) {
+			unitText += "qq";
 		} else
-		if (a.Length> 60) {
-			b += "pp";
+		if (digits.Length> 60) {
+			unitText += "pp";
 		} else
-		if (a.Length> 57) {
-			b += "oo";
+		if (digits.Length> 57) {
+			unitText += "oo";
 		} else
-		if (a.Length> 54) {
-			b += "nn";
+		if (digits.Length> 54) {
+			unitText += "nn";
 		} else
-		if (a.Length> 51) {
-			b += "mm";
+		if (digits.Length> 51) {
+			unitText += "mm";
 		} else
-		if (a.Length> 48) {
-			b += "ll";
+		if (digits.Length> 48) {
+			unitText += "ll";
 		} else
-		if (a.Length> 45) {
-			b += "kk";
+		if (digits.Length> 45) {
+			unitText += "kk";
 		} else
-		if (a.Length> 42) {
-			b += "jj";
+		if (digits.Length> 42) {
+			unitText += "jj";
 		} else
-		if (a.Length> 39) {
-			b += "ii";
+		if (digits.Length> 39) {
+			unitText += "ii";
 		} else
-		if (a.Length> 36) {
-			b += "hh";
+		if (digits.Length> 36) {
+			unitText += "hh";
 		} else
-		if (a.Length> 33) {
-			b += "gg";
+		if (digits.Length> 33) {
+			unitText += "gg";
 		} else
-		if (a.Length> 30) {
-			b += "ff";
+		if (digits.Length> 30) {
+			unitText += "ff";
 		} else
-		if (a.Length> 27) {
-			b += "ee";
+		if (digits.Length> 27) {
+			unitText += "ee";
 		} else
-		if (a.Length> 24) {
-			b += "dd";
+		if (digits.Length> 24) {
+			unitText += "dd";
 		}else
-		if (a.Length> 21) {
-			b += "cc";
+		if (digits.Length> 21) {
+			unitText += "cc";
 		} else
-		if (a.Length> 18) {
-			b += "bb";
+		if (digits.Length> 18) {
+			unitText += "bb";
 		} else
-		if (a.Length> 15) {
-			b += "aa";
+		if (digits.Length> 15) {
+			unitText += "aa";
 		} else
-		if (a.Length> 12) {
-			b += "T";
+		if (digits.Length> 12) {
+			unitText += "T";
 		} else
-		if (a.Length> 9) {
-			b += "B";
+		if (digits.Length> 9) {
+			unitText += "B";
 		} else
-		if (a.Length> 6) {
-			b += "M";
+		if (digits.Length> 6) {
+			unitText += "M";
 		} else
-		if (a.Length> 3) {
-			b += "K";
+		if (digits.Length> 3) {
+			unitText += "K";
 		} else
 		{
 			// Values under 1000 are shown as the rounded integer with no suffix.
-			b=a;		
+			unitText=digits;		
 		}
 
-			return b;
+			return unitText;
 		
 	}
 

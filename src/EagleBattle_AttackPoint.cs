@@ -45,19 +45,18 @@ public class EagleBattle_AttackPoint : MonoBehaviour {
 	{
 		GameObject bullet_new = (GameObject) Instantiate (bullet, transform.position, transform.rotation);
 
-		Rigidbody bulletTem = bullet_new.GetComponent<Rigidbody>();
+		Rigidbody bulletRigidbody = bullet_new.GetComponent<Rigidbody>();
         
-        // Although named "from", this is the target position.
-        Vector3 from = targetPoint.transform.position; // from target position
+        Vector3 target = targetPoint.transform.position;
         float gravity = Physics.gravity.magnitude;
         float theta = initialAngle * Mathf.Deg2Rad;
         
         // Both points are flattened to y = 0 so that distance is horizontal only; the height
         // difference is handled separately.
-        Vector3 to = new Vector3(from.x, 0, from.z);
-        Vector3 form = new Vector3(bullet_new.transform.position.x, 0, bullet_new.transform.position.z);
-        float distance = Vector3.Distance(to, form);
-        float height = bullet_new.transform.position.y - from.y;
+        Vector3 to = new Vector3(target.x, 0, target.z);
+        Vector3 from = new Vector3(bullet_new.transform.position.x, 0, bullet_new.transform.position.z);
+        float distance = Vector3.Distance(to, from);
+        float height = bullet_new.transform.position.y - target.y;
         
         // Launch speed for angle theta to cover horizontal distance d and drop height h: v =
         // (1/cos θ)·√(g·d² / (2(d·tan θ + h))). For example, at 45°, d = 10, h = 0 and g = 9.81, v
@@ -67,13 +66,13 @@ public class EagleBattle_AttackPoint : MonoBehaviour {
         Vector3 v1 = new Vector3(0, velocity * Mathf.Sin(theta), velocity * Mathf.Cos(theta));
         // Vector3.Angle is never negative, so the sign of the cross product's y decides whether to
         // turn left or right around the up axis.
-        float angle = Vector3.Angle(Vector3.forward, to - form);
-        Vector3 cross = Vector3.Cross(Vector3.forward, to - form);
+        float angle = Vector3.Angle(Vector3.forward, to - from);
+        Vector3 cross = Vector3.Cross(Vector3.forward, to - from);
         
         if (cross.y < 0) angle = -angle;
         Vector3 v2 = Quaternion.AngleAxis(angle, Vector3.up) * v1;
         
-        bulletTem.velocity = v2;
+        bulletRigidbody.velocity = v2;
 		
 		// Send message for some effect when attack
 		bullet_new.SendMessage ("SetTarget", targetPoint.transform.position);

@@ -35,9 +35,9 @@ public class EagleBattle_BulletAttack : MonoBehaviour {
 	/// <summary>
 	/// Called by name through SendMessage from EagleBattle_AttackPoint.
 	/// </summary>
-	void SetTarget(Vector3 temp)
+	void SetTarget(Vector3 target)
 	{
-		targetPos = temp;
+		targetPos = target;
 	}
 
 	private void OnTriggerEnter(Collider col)

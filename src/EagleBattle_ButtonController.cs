@@ -91,13 +91,13 @@ public class EagleBattle_ButtonController : MonoBehaviour {
 	}
 	
 	// 過場動畫L2
-	IEnumerator LoadScene2(string temp){
+	IEnumerator LoadScene2(string sceneName){
 		AudioSource.PlayClipAtPoint (click_sound,transform.position);
 		float waitTime = this.gameObject.GetComponent<Fading>().BeginFade(1);
 		// Waits as long as BeginFade reports, so the screen is fully faded before the level loads.
 		// This needs a Fading component on this GameObject.
 		yield return new WaitForSeconds (waitTime);
-		Application.LoadLevel (temp);
+		Application.LoadLevel (sceneName);
 	}
 	
 	#region UI動作

@@ -39,10 +39,10 @@ public class GamePlay_ButtonController : MonoBehaviour {
 	/// Waits for the fade to finish so the scene switch is hidden; requires a Fading component on
 	/// this object.
 	/// </summary>
-	IEnumerator LoadScene(string temp)
+	IEnumerator LoadScene(string sceneName)
 	{
 		float waitTime = gameObject.GetComponent<Fading>().BeginFade(1);
 		yield return new WaitForSeconds(waitTime);
-		Application.LoadLevel(temp);
+		Application.LoadLevel(sceneName);
 	}
 }

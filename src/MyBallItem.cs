@@ -18,8 +18,8 @@ public class MyBallItem : MonoBehaviour {
 		}
 	}
 
-	void SetActive(Vector3 temp){
-		target = temp;
+	void SetActive(Vector3 scorePosition){
+		target = scorePosition;
 		isActive = true;
 	}
 

@@ -45,10 +45,10 @@ public class Utility_ExtraButton : MonoBehaviour
 
 		}else
 		{
-			double a = (DateTime.Now - Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate"))).TotalMinutes;
-			// The cast applies to a before the division, so each 20 whole minutes adds one unit
+			double minutes = (DateTime.Now - Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate"))).TotalMinutes;
+			// The cast applies to minutes before the division, so each 20 whole minutes adds one unit
 			// (65 minutes gives 3), and the total is capped at 100.
-			int num = (int) PlayerPrefs.GetInt("collectGoldNumber") + (int) a/20;
+			int num = PlayerPrefs.GetInt("collectGoldNumber") + (int) minutes/20;
 
 			if( num > 100){
 				num = 100;
@@ -56,7 +56,7 @@ public class Utility_ExtraButton : MonoBehaviour
 			StaticStatus_Game.collectGoldNumber = num;
 			PlayerPrefs.SetInt("collectGoldNumber", num);
 			// The date moves on by the whole blocks counted, so leftover minutes under 20 carry over.
-			PlayerPrefs.SetString("collectGoldDate", Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate")).AddMinutes((int) a/20*20).ToString());
+			PlayerPrefs.SetString("collectGoldDate", Convert.ToDateTime(PlayerPrefs.GetString("collectGoldDate")).AddMinutes((int) minutes/20*20).ToString());
 		}
 	}
 
