@@ -541,12 +541,12 @@ public class Utility_Quest : MonoBehaviour {
 			int indexOfBoss = CalculateMaxIndexBoss ();
 
 			// Generate index for boss in range
+			// Random.Range's upper bound is exclusive, so this picks from the 4 bosses below
+			// indexOfBoss and indexOfBoss itself. For example, level 45 gives index 4 and a
+			// range of 0 to 4.
 			int newEnemyStrengthIndex = UnityEngine.Random.Range (UnityEngine.Mathf.Max (0, indexOfBoss - 4), indexOfBoss + 1);
-			// On the level just below the maximum, the last and strongest boss is always chosen.
 			if (StaticStatus_Quest.NowQuest.nowQuestNumber == StaticStatus_Quest.NowQuest.maxQuestNumber - 1) {
-				// Random.Range's upper bound is exclusive, so this picks from the 4 bosses below
-				// indexOfBoss and indexOfBoss itself. For example, level 45 gives index 4 and a
-				// range of 0 to 4.
+				// On the level just below the maximum, the last and strongest boss is always chosen.
 				newEnemyStrengthIndex = StaticStatus_Quest.NowQuest.queueBossStrength.Length - 1;
 			}
 			StaticStatus_Quest.NowQuest.listEnemyName [0] = StaticStatus_Quest.NowQuest.queueBossStrength [newEnemyStrengthIndex];
